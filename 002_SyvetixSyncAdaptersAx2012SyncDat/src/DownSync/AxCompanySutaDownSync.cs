@@ -1,0 +1,46 @@
+#region Using Directives
+
+using System;
+using log4net;
+using Syvetix.Sync.DownSync;
+using DynamicsAx.Application;
+
+#endregion
+
+namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
+{
+    internal class AxCompanySutaDownSync : AxDownSyncClassBase<CompanySUTAChange>
+    {
+        private static string EscapeAxString(string value)
+        {
+            return value == null ? value : value.Replace("\\", "\\\\").Replace("'", "\\'");
+        }
+
+        public override void Deliver()
+        {
+            foreach (var c in Changes)
+            {
+                try
+                {
+                    using (var taxCodeDetail = AxRecord = AxApta.CreateAxaptaRecord("PAYROLLTAXCODEDETAIL"))
+                    {
+                        AxRecord.ExecuteStmt(string.Format("select forupdate * from %1 where %1.ACCOUNTNUMBER == '{0}' and GETDATE() between %1.VALIDFROM and %1.VALIDTO", EscapeAxString(c.StateSutaID)));
+
+                        if (AxRecord.Found)
+                        {
+                            AxApta.TTSBegin();
+                            AxRecord.set_Field("RATE", c.SutaTaxRate ?? decimal.Zero);
+                            AxRecord.set_Field("WAGEBASE", c.SutaWageBase ?? decimal.Zero);
+                            AxRecord.Update();
+                            AxApta.TTSCommit();
+                        }
+                    }
+                }
+                catch (Exception e)
+                {
+                    Errors.Add(new DownSyncError { ChangeID = c.ChangeID, Error = e });
+                }
+            }
+        }
+    }
+}

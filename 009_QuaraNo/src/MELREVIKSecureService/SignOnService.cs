@@ -1,0 +1,10 @@
+namespace QuaraNo.MELREVIKSecureService {
+    using System.Xml.Serialization;
+
+    public class SignOnService : SignOnServiceSoapClient {
+        public SignOnService() {
+            string value = "https://www.signon-portal.example/webservices/singlesignonservice/signonservice.asmx";
+            this.Endpoint.Address = new System.ServiceModel.EndpointAddress(value);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using QuaraNo.Properties;
+using System.ServiceModel;
+
+
+namespace QuaraNo
+{
+    //client service for certs 
+    public class ZalnoTro : ZalnoTroPublic.ZalnoTroClient
+    {
+        public ZalnoTro()
+        {
+            string endpointUrl = "https://www.online-services.example/webservices/ZalnoTroService/ZalnoTro.svc";
+
+            this.Endpoint.Address = new EndpointAddress(endpointUrl);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Syvetix.Sync.ServiceModels.CloudModels
+{
+    public class CloudSyncSettingsResponse
+    {
+        public List<CloudSyncSetting> Settings { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Syvetix.Sync.ServiceModels.CloudModels
+{
+    class MaintenanceInfo
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Syvetix.Sync.DataStructures.Attributes
+{
+    [AttributeUsage(AttributeTargets.Property)]
+    public class PrimaryKeyAttribute : Attribute
+    {
+    }
+}

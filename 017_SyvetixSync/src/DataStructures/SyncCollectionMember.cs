@@ -1,0 +1,6 @@
+namespace Syvetix.Sync.DataStructures
+{
+	public abstract class SyncCollectionMember
+	{
+	}
+}

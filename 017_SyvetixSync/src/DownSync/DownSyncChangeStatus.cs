@@ -1,0 +1,10 @@
+namespace Syvetix.Sync.DownSync
+{
+    public enum DownSyncChangeStatus
+    {
+        Ready = 0,
+        Errored = 1,
+        Complete = 2,
+        InProgress = 3
+    }
+}

@@ -1,0 +1,7 @@
+namespace Syvetix.Sync.DownSync
+{
+	public interface IDownSyncClassFactory
+	{
+		IDownSyncClass Resolve(string changeTable);
+	}
+}

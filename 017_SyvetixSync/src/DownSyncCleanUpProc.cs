@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using System.Data.SqlClient;
+
+namespace Syvetix.Sync
+{
+    public class DownSyncCleanUpProc
+    {
+        public DownSyncCleanUpProcName ProcName { get; set; }
+        public List<SqlParameter> Parameters { get; set; }
+    }
+}

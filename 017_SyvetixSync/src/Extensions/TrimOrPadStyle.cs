@@ -1,0 +1,8 @@
+namespace Syvetix.Sync.Extensions
+{
+    public enum TrimOrPadStyle
+    {
+        FromStart,
+        FromEnd
+    }
+}

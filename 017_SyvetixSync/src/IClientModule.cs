@@ -1,0 +1,8 @@
+namespace Syvetix.Sync
+{
+	public interface IClientModule
+	{
+		string GetControllerJavascript();
+		string GetViewHtml();
+    }
+}

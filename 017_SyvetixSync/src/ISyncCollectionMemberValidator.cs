@@ -1,0 +1,10 @@
+using Syvetix.Sync.DataStructures;
+
+namespace Syvetix.Sync
+{
+	public interface ISyncCollectionMemberValidator
+	{
+		bool Valid(SyncCollectionMember member, out string[] errors);
+		bool CanValidate(SyncCollectionMember instance);
+	}
+}

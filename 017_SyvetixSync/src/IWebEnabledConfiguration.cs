@@ -1,0 +1,7 @@
+namespace Syvetix.Sync
+{
+	public interface IWebEnabledConfiguration
+	{
+		IClientModule GetWebModule();
+	}
+}

@@ -1,0 +1,21 @@
+using Syvetix.Sync.DataStructures;
+using Syvetix.Sync.DataStructures.Attributes;
+using Syvetix.Sync.Schema.Tables.Company;
+using Syvetix.Sync.Enums;
+
+namespace Syvetix.Sync.Schema.Tables.Employees
+{
+    /// <summary>
+    /// Employee division
+    /// </summary>
+    public class Division : SyncCollectionMember
+    {
+        /// <summary>
+        /// Employee's Division
+        /// </summary>
+        [SchemaDescription("The employee's division. Use an ID if applicable")]
+        [MaxLength(15)]
+        public string DivisionID { get; set; }
+        public Division() { }
+    }
+}

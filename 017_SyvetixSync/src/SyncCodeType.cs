@@ -1,0 +1,11 @@
+namespace Syvetix.Sync
+{
+    public enum SyncCodeType
+    {
+        Deduction,
+        Benefit,
+        Earnings,
+        TimeOff,
+        Tax
+    }
+}

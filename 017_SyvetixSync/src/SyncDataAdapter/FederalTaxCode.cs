@@ -1,0 +1,8 @@
+namespace Syvetix.Sync.SyncDataAdapter
+{
+    public struct FederalTaxCode
+    {
+        public string Code { get; set; }
+        public string FriendlyName { get; set; }        
+    }    
+}

@@ -1,0 +1,12 @@
+/*
+ * Loads chosen sections from an XML file path and exposes its starting node.
+ */
+namespace Syvetix.Sync.Adapters.Xml
+{
+    public interface IXMLFileReader
+    {
+        XMLAdapterNode GetStartNode();
+        void InitFromPath(string filePath, string[] sections);
+        void Release();
+    }
+}
