@@ -10,7 +10,7 @@ namespace Syvetix.Logging
     public static class LogConfigurator
     {
         public enum LogHostLocation
-        { Client, Server }
+        { Client, Server, Local, Service, ServiceHost, AppData, ControlCenter, SpecificPath }
 
         public static void ConfigureLogging(LogHostLocation hostLocation, string appNamespace, string appID, string configFileLocation = null)
         {
@@ -51,12 +51,20 @@ namespace Syvetix.Logging
             return logPath;
         }
 
-        public static string GetLogRoot(LogHostLocation hostLocation)
+        public static string GetLogRoot(LogHostLocation hostLocation = LogHostLocation.Client)
         {
             string logRoot = null;
             switch (hostLocation)
             {
+                case LogHostLocation.AppData:
+                    logRoot = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create), "Syvetix Software");
+                    break;
                 case LogHostLocation.Client:
+                case LogHostLocation.Local:
+                case LogHostLocation.Service:
+                case LogHostLocation.ServiceHost:
+                case LogHostLocation.ControlCenter:
+                case LogHostLocation.SpecificPath:
                     logRoot = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData, Environment.SpecialFolderOption.Create), "Syvetix Software");
                     break;
                 case LogHostLocation.Server:
