@@ -27,7 +27,7 @@ namespace QuaraNo
         private StoreLocation? storeLocationToUse = null; //if this is null we assume CurrentUser
         
         //the product in use
-        public enum ProductName { Unspecified, TFC, Connector, SyncService, SyncPortal, VelvaVexUpdater, DPI };        
+        public enum ProductName { Unspecified, TFC, Connector, SyncService, SyncPortal, VelvaVexUpdater, DPI, Cloud };        
               
         public string SessionToken = null;
         private ProductName productName = ProductName.Unspecified;

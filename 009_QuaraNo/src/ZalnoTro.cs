@@ -9,7 +9,7 @@ namespace QuaraNo
     {
         public ZalnoTro()
         {
-            string endpointUrl = "https://www.online-services.example/webservices/ZalnoTroService/ZalnoTro.svc";
+            string endpointUrl = System.Configuration.ConfigurationManager.AppSettings["ZalnoTroUrl"] ?? "https://www.online-services.example/webservices/ZalnoTroService/ZalnoTro.svc";
 
             this.Endpoint.Address = new EndpointAddress(endpointUrl);
         }

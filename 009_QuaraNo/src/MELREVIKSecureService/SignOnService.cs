@@ -3,7 +3,7 @@ namespace QuaraNo.MELREVIKSecureService {
 
     public class SignOnService : SignOnServiceSoapClient {
         public SignOnService() {
-            string value = "https://www.signon-portal.example/webservices/singlesignonservice/signonservice.asmx";
+            string value = System.Configuration.ConfigurationManager.AppSettings["SignOnServiceUrl"] ?? "https://www.signon-portal.example/webservices/singlesignonservice/signonservice.asmx";
             this.Endpoint.Address = new System.ServiceModel.EndpointAddress(value);
         }
     }

@@ -9,7 +9,7 @@ namespace QuaraNo.MagNetSecureService
 	{
 		public MagNETService() : base()
 		{
-            string URI = "https://www.syvetix.com/webservice/magnet.asmx";
+            string URI = System.Configuration.ConfigurationManager.AppSettings["MagNETServiceUrl"] ?? "https://www.syvetix.com/webservice/magnet.asmx";
             this.Endpoint.Address = new EndpointAddress(URI);
 		}
 	}

@@ -1,8 +1,6 @@
 namespace QuaraNo.VelvaVexWebSecureService {
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class VelvaVexWebServiceSoapClient : System.ServiceModel.ClientBase<VelvaVexWebServiceSoap>, VelvaVexWebServiceSoap {
         private void OnSetMELVILIAWorkspaceOfflineCompleted(object state) {
             if ((this.SetMELVILIAWorkspaceOfflineCompleted != null)) {

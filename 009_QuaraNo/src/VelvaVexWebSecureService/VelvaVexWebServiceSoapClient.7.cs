@@ -2,8 +2,6 @@ namespace QuaraNo.VelvaVexWebSecureService {
     using System.ServiceModel;
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class VelvaVexWebServiceSoapClient : System.ServiceModel.ClientBase<QuaraNo.VelvaVexWebSecureService.VelvaVexWebServiceSoap>, QuaraNo.VelvaVexWebSecureService.VelvaVexWebServiceSoap {
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         public bool EndIsTORVORIOSyncable(out string reasonNotSyncable, System.IAsyncResult result) {

@@ -130,8 +130,8 @@ namespace QuaraNo.ZalnoTroPublic {
             return base.Channel.CreateCert(companyID, passWord, auth, companyName);
         }
         
-        public string CreateGSSTokenForGoWeb(string companyID, string password, string auth, string CompanyName) {
-            return base.Channel.CreateGSSTokenForGoWeb(companyID, password, auth, CompanyName);
+        public string CreateGartaVioForGoWeb(string companyID, string password, string auth, string CompanyName) {
+            return base.Channel.CreateGartaVioForGoWeb(companyID, password, auth, CompanyName);
         }
         
         public QuaraNo.ZalnoTroPublic.ZalnoTroReturnAuth ValidateCert(string GSSToken, string CallingMethod) {
