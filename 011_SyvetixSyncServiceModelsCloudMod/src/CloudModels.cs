@@ -1,8 +1,6 @@
 using Syvetix.Sync.Schema;
-using Syvetix.Sync.Logger;
 
 using ServiceStack.ServiceHost;
-using Syvetix.Sync.CloudSchema;
 
 
 namespace Syvetix.Sync.ServiceModels.CloudModels

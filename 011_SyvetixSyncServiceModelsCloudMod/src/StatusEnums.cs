@@ -11,6 +11,7 @@ namespace Syvetix.Sync.ServiceModels.CloudModels
     public enum UploadType
     {
         Logs,
-        LogsAndData
+        LogsAndData,
+        Data
     }
 }

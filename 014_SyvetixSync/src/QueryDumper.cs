@@ -1,4 +1,4 @@
-using Syvetix.SqlUtils2;
+using static Syvetix.SqlUtils2;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 using System.Collections.Generic;
-using Syvetix.SqlUtils2;
+using static Syvetix.SqlUtils2;
 using SmartFormat.Core;
 
 namespace Syvetix.Sync

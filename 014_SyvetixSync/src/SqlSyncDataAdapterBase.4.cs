@@ -1,10 +1,7 @@
 using Dapper;
 using Syvetix.Sync.DataStructures;
-using Syvetix.Sync.Logger;
-using Syvetix.Sync.Queue.DataObjects;
-using Syvetix.Sync.Revitalize.DataLayer;
 using Syvetix.Sync.Schema;
-using Syvetix.Sync.Schema.Enums;
+using static Syvetix.Sync.Schema.Enums;
 using Syvetix.Sync.Schema.Tables.Benefits;
 using Syvetix.Sync.Schema.Tables.Company;
 using Syvetix.Sync.Schema.Tables.Employees;
@@ -273,7 +270,7 @@ namespace Syvetix.Sync
 											var dependents = new SyncCollection<EmployeeBenefitCoverageElectionDependent>();
 											try
 											{
-												emplBCEQuery = "SELECT [DependentID], [DependentAmount] FROM [GO_EmployeeFringeBenefitEnrolledDependentsTABLE] WHERE [EmployeeID] = @EmployeeID AND [Benefit] = @HROptionCode";
+												emplBCEQuery = "SELECT [DependentID], [DependentAmount] FROM [dbo].[GO_EmployeeFringeBenefitEnrolledDependentsTABLE] WHERE [EmployeeID] = @EmployeeID AND [Benefit] = @HROptionCode";
 												using (var sdrCoverageDependents = GetTableReader("[dbo].[GO_EmployeeFringeBenefitEnrolledDependentsTABLE]", Conn,
 													emplBCEQuery,
 													coverageDependentParams))
@@ -451,7 +448,7 @@ namespace Syvetix.Sync
 
 											if (ded.DeductionCode == null)
 											{
-												throw new MissingMasterListCodeException(SyncCodeType.DeductionCode, sdrDedCodes.GetString("DeductionCode"));
+												throw new MissingMasterListCodeException(SyncCodeType.Deduction, sdrDedCodes.GetString("DeductionCode"));
 											}
 
 											deductions.Add(ded);
@@ -626,7 +623,7 @@ namespace Syvetix.Sync
 
 											if (payCode.EarningsCode == null)
 											{
-												throw new MissingMasterListCodeException(SyncCodeType.EarningsCode, paycodeID, 2226);
+												throw new MissingMasterListCodeException(SyncCodeType.Earnings, paycodeID, 2226);
 											}
 
 											payCodes.Add(payCode);
@@ -665,7 +662,7 @@ namespace Syvetix.Sync
 
 											if (taxCode.PayrollTaxCode == null)
 											{
-												throw new MissingMasterListCodeException(SyncCodeType.StateCode, localTax, 2226);
+												throw new MissingMasterListCodeException(SyncCodeType.State, localTax, 2226);
 											}
 
 											localTaxCodes.Add(taxCode);
@@ -758,7 +755,7 @@ namespace Syvetix.Sync
 
 															if (benefitDetail.BenefitCode == null)
 															{
-																throw new MissingMasterListCodeException(SyncCodeType.BenefitCode, benefitCode);
+																throw new MissingMasterListCodeException(SyncCodeType.Benefit, benefitCode);
 															}
 
 															benefitDetail.NativeRowID = sdr.GetIntNullable("RowID");
@@ -794,7 +791,7 @@ namespace Syvetix.Sync
 
 															if (dedDetail.DeductionCode == null)
 															{
-																throw new MissingMasterListCodeException(SyncCodeType.DeductionCode, dedCodeId, 2226);
+																throw new MissingMasterListCodeException(SyncCodeType.Deduction, dedCodeId, 2226);
 															}
 
 															dedDetail.NativeRowID = sdr.GetIntNullable("RowID");
@@ -859,7 +856,7 @@ namespace Syvetix.Sync
 
 															if (earning.EarningsCode == null)
 															{
-																throw new MissingMasterListCodeException(SyncCodeType.EarningsCode, earningCode, 2226);
+																throw new MissingMasterListCodeException(SyncCodeType.Earnings, earningCode, 2226);
 															}
 
 															earning.LocalTaxCode = sds.PayrollTaxCodes.FirstOrDefault(t => t.TaxLevel == JurisdictionType.Local && t.TaxCodeID == sdrEarnings.GetString("LocalTaxCode"));

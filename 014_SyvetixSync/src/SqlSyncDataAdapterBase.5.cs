@@ -1,5 +1,4 @@
 using ServiceStack.Text;
-using SyvetixMisc.SharedUtils;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -701,7 +700,7 @@ CREATE TABLE dbo.GO_TableCounts (
 		                try
 		                {
 		                    var gen = new SyncObjectSqlGenerator(obj, con, config);
-		                    using (SqlCommand sqlCmd = new SqlCommand(gen.GetSubjectFullSelect(fullWithStableFields: true),
+		                    using (SqlCommand sqlCmd = new SqlCommand(gen.GetSubjectFullSelect(),
 		                        con))
 		                    {
 		                        sqlCmd.CommandTimeout = 300;

@@ -77,7 +77,7 @@ namespace Syvetix.Sync
             string query = customQuery ?? string.Format("SELECT * FROM {0}", tableName); // If we aren't using a custom query, use the default
             if (query.Contains(tableName) && !query.Contains("NOLOCK"))
             {
-                query.Replace(tableName, tableName + " (NOLOCK)");
+                query = query.Replace(tableName, tableName + " (NOLOCK)");
             }
             SqlCommand cmd = new SqlCommand(query, openConnection);
 

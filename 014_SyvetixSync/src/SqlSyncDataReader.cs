@@ -4,7 +4,7 @@ namespace Syvetix.Sync
     using System.Data;
     using System.Diagnostics.CodeAnalysis;
     using System.Text;
-    using Syvetix.SqlUtils2;
+    using static Syvetix.SqlUtils2;
 
     /// <summary>
     /// A wrapper around the <see cref="GSSqlDataReader2"/>.

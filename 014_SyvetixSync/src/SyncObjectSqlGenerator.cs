@@ -4,7 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using log4net;
-using Syvetix.SqlUtils2;
+using static Syvetix.SqlUtils2;
 using System.Data.SqlClient;
 
 namespace Syvetix.Sync
@@ -328,7 +328,7 @@ LEFT JOIN   [{ChecksumTable}] subjectchecksums (NOLOCK) ON {JoinToChecksumTable}
 WHERE       subjectchecksums.[Checksum] <> CHECKSUM({SubjectColumnList}) OR subjectchecksums.[Checksum] IS NULL;", new
 {
     ParentChecksumTable = parent.ChecksumTableName,
-    TempTable = this.subject.Name,
+    TempTable = this.subject.TempTableName,
     JoinToTempTable = joinToTempTable,
     ChecksumTable = this.subject.ChecksumTableName,
     JoinToChecksumTable = this.GetChecksumTableKeyCompare("subject", "subjectchecksums"),

@@ -3,6 +3,10 @@ using System.Data.SqlClient;
 
 namespace Syvetix.Sync
 {
+    public enum DownSyncCleanUpProcName
+    {
+    }
+
     public class DownSyncCleanUpProc
     {
         public DownSyncCleanUpProcName ProcName { get; set; }

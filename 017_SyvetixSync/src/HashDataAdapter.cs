@@ -173,8 +173,8 @@ namespace Syvetix.Sync
 
         private T ConvertWithStringConverter<T>(string hashKey, T defaultValue)
         {
-            Exception returnException;
-            var returnName = StringConverter.ConvertFromHash(hashKey, this.Hash, defaultValue, out returnException, this.HandleConversionError);
+            Exception returnException = null;
+            var returnName = StringConverter.ConvertFromHash(hashKey, this.Hash, defaultValue, ref returnException, this.HandleConversionError);
             if (returnException != null)
             {
                 this.AddException(returnException, hashKey, defaultValue);

@@ -26,7 +26,7 @@ namespace Syvetix.Sync
             DateTime today = new DateTime(now.Year, now.Month, now.Day, this.TimeOfDayToSync.Hours, this.TimeOfDayToSync.Minutes, this.TimeOfDayToSync.Seconds);
 
             // If we sync today already, don't sync again today. Start at tomorrow.
-            if (lastSyncTime.HasValue && lastSyncTime.Value.DayOfYear == now.DayOfYear)
+            if (lastSyncTime.HasValue && lastSyncTime.Value.Date == now.Date)
             {
                 today = today.AddDays(1);
             }

@@ -6,6 +6,7 @@ namespace Syvetix.Sync
         Benefit,
         Earnings,
         TimeOff,
-        Tax
+        Tax,
+        State
     }
 }

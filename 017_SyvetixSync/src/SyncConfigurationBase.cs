@@ -97,7 +97,8 @@ namespace Syvetix.Sync
         {
             public override Type BindToType(string assemblyName, string typeName)
             {
-                return Assembly.GetAssembly(typeof(SyncConfigurationBase)).GetType(typeName);
+                return Assembly.GetAssembly(typeof(SyncConfigurationBase)).GetType(typeName)
+                    ?? GetAvailableConfigurationTypes().Select(t => t.Assembly.GetType(typeName)).FirstOrDefault(t => t != null);
             }
         }
 

@@ -1,15 +1,7 @@
 using Syvetix.Sync.DataStructures;
 using Syvetix.Sync.Schema;
-using Syvetix.Sync.Schema.Tables.Companies;
 using Syvetix.Sync.Schema.Tables.Employees;
-using Syvetix.Sync.Schema.Tables.Enums;
-using Syvetix.Sync.Schema.Tables.Payroll.Adjustments;
-using Syvetix.Sync.Schema.Tables.Payroll.Deductions;
-using Syvetix.Sync.Schema.Tables.Payroll.Misc;
-using Syvetix.Sync.Schema.Tables.Payroll.Paychecks;
-using Syvetix.Sync.Schema.Tables.Payroll.TaxCodes;
 using Syvetix.Sync.SyncConfiguration;
-using Syvetix.Sync.SyncConfiguration.ScheduleConfigs;
 using Syvetix.Sync.SyncDataAdapter;
 using log4net;
 using System;

@@ -6,7 +6,6 @@ using log4net;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using Syvetix.Sync.Logger;
 
 namespace Syvetix.Sync
 {
@@ -64,7 +63,7 @@ namespace Syvetix.Sync
                     property.PropertyType.GetGenericTypeDefinition() == typeof(SyncCollection<>))
                 {
                     var genericList = property.GetValue(member);
-                    foreach (var item in (System.Collections.IEnumerable) genericList)
+                    foreach (var item in (System.Collections.IEnumerable) genericList ?? new object[0])
                     {
                         retVal.AddRange(TraverseAndValidateProperties((SyncCollectionMember) item, refChain, validators));
                     }

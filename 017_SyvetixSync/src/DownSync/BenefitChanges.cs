@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Dapper;
-using Syvetix.Sync.Transfer;
 using Syvetix.Sync.Extensions;
 using log4net;
 

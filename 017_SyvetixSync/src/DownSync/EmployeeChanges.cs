@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Dapper;
-using Syvetix.Sync.Transfer;
 using Syvetix.Sync.Extensions;
 
 namespace Syvetix.Sync.DownSync

@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using Dapper;
-using Syvetix.Sync.Transfer;
 using Syvetix.Sync.Extensions;
 
 namespace Syvetix.Sync.DownSync

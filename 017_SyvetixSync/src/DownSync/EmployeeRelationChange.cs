@@ -1,6 +1,5 @@
 using System;
 using Dapper;
-using Syvetix.Sync.Transfer;
 using Syvetix.Sync.Extensions;
 using System.Data.SqlClient;
 

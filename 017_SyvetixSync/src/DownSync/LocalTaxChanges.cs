@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using Dapper;
-using Syvetix.Sync.Transfer;
 
 namespace Syvetix.Sync.DownSync
 {

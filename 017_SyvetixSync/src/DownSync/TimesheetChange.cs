@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Syvetix.Sync.Transfer;
 using Syvetix.Sync.Extensions;
 
 namespace Syvetix.Sync.DownSync

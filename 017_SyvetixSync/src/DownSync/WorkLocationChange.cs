@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using Syvetix.Sync.Transfer;
 
 namespace Syvetix.Sync.DownSync
 {

@@ -70,12 +70,14 @@ namespace Syvetix.Sync.Schema
             [DBValue("Part-Time")]
             PartTime,
             [DBValue("Full-Time")]
-            FullTime
+            FullTime,
+            NotSpecified
         }
         public enum RelationType
         {
             Contact,
-            Dependent
+            Dependent,
+            Adoptive
         }
 
         public enum RelationToEmployee
@@ -93,7 +95,8 @@ namespace Syvetix.Sync.Schema
         {
             Local,
             State,
-            Federal
+            Federal,
+            Other
         }
 
         public enum EmployeePayRateFrequency
@@ -153,7 +156,8 @@ namespace Syvetix.Sync.Schema
             [DBValue("MarriedFilingSingle")]
             MarriedFilingSingle,
             [DBValue("")]
-            Exempt
+            Exempt,
+            None
         }
 
         public enum EvaluationReviewStatus
@@ -164,7 +168,8 @@ namespace Syvetix.Sync.Schema
             [DBValue("Pending")]
             AwaitingEmployeeAcknowledgement,
             [DBValue("Expired")]
-            Removed
+            Removed,
+            Submitted
         }
 
         public enum HowToCalculateEvaluationTotal
@@ -174,7 +179,9 @@ namespace Syvetix.Sync.Schema
             Average,
             Sum,
             [DBValue("")]
-            ManagerSetWordList
+            ManagerSetWordList,
+            UsePoints,
+            WeightedAverage
         }
 
         public enum EvaluationStartDateOption
@@ -183,7 +190,9 @@ namespace Syvetix.Sync.Schema
             [DBValue("BenefitAdjustedDate")]
             MostRecentHireDate,
             [DBValue("First")]
-            ManagersDiscretion
+            ManagersDiscretion,
+            CreationDate,
+            CurrentDate
         }
 
         public enum RecurrenceOffsetType

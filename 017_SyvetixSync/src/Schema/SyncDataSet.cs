@@ -74,5 +74,13 @@ namespace Syvetix.Sync.Schema
 
         [SchemaDescription("This collection holds all work-site location data.")]
         public SyncCollection<WorkLocation> WorkLocations { get; set; }
+
+        private int progress;
+
+        /// <summary>Counts one more step of gathering data for this set.</summary>
+        public void AddProgress()
+        {
+            progress++;
+        }
     }
 }

@@ -16,7 +16,7 @@ namespace Syvetix.Sync.Adapters.FileBased
         /// <param name="error"></param>
         /// <param name="errorCallBack">Key, Original Value, TargetType, Error</param>
         /// <returns></returns>
-        public static T ConvertFromHash<T>(string key, Dictionary<string, string> hash, T defaultValue, out Exception error, Action<string, string, Type, Exception> errorCallBack = null)
+        public static T ConvertFromHash<T>(string key, Dictionary<string, string> hash, T defaultValue, ref Exception error, Action<string, string, Type, Exception> errorCallBack = null)
         {
             string value;
             if (!hash.TryGetValue(key, out value))
@@ -51,7 +51,7 @@ namespace Syvetix.Sync.Adapters.FileBased
         /// <param name="error"></param>
         /// <param name="errorCallBack">Key, Original Value, TargetType</param>
         /// <returns></returns>
-        public static T ConvertFromHash<T>(string[] keysToSearch, Dictionary<string, string> hash, T defaultValue, out Exception error, Action<string, string, Type, Exception> errorCallBack = null)
+        public static T ConvertFromHash<T>(string[] keysToSearch, Dictionary<string, string> hash, T defaultValue, ref Exception error, Action<string, string, Type, Exception> errorCallBack = null)
         {
             var val = "";
             foreach (var key in keysToSearch)
@@ -71,7 +71,7 @@ namespace Syvetix.Sync.Adapters.FileBased
             return defaultValue;
         }
 
-        public static T ConvertFromObjectDictionary<T>(string key, Dictionary<string, object> hash, T defaultValue, out Exception error, Action<string, object, Type, Exception> errorCallBack = null)
+        public static T ConvertFromObjectDictionary<T>(string key, Dictionary<string, object> hash, T defaultValue, ref Exception error, Action<string, object, Type, Exception> errorCallBack = null)
         {
             object value;
             if (!hash.TryGetValue(key, out value))

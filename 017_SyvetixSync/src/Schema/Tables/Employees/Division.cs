@@ -1,7 +1,6 @@
 using Syvetix.Sync.DataStructures;
 using Syvetix.Sync.DataStructures.Attributes;
 using Syvetix.Sync.Schema.Tables.Company;
-using Syvetix.Sync.Enums;
 
 namespace Syvetix.Sync.Schema.Tables.Employees
 {

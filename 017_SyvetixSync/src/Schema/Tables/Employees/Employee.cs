@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Syvetix.Sync.DataStructures;
-using Syvetix.Sync.Schema.Enums;
+using static Syvetix.Sync.Schema.Enums;
 using Syvetix.Sync.DataStructures.Attributes;
 using Syvetix.Sync.Schema.Tables.Benefits;
 using Syvetix.Sync.Schema.Tables.Company;

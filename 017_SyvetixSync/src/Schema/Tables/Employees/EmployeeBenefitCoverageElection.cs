@@ -2,7 +2,6 @@ using System;
 using Syvetix.Sync.DataStructures;
 using Syvetix.Sync.DataStructures.Attributes;
 using Syvetix.Sync.Schema.Tables.Benefits;
-using Syvetix.Sync.Enums;
 namespace Syvetix.Sync.Schema.Tables.Employees
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using Syvetix.Sync.DataStructures;
-using Syvetix.Sync.Schema.Tables.KPIs;
 using Syvetix.Sync.DataStructures.Attributes;
 using Syvetix.Sync.Schema.Tables.Evals;
 namespace Syvetix.Sync.Schema.Tables.Employees

@@ -1,6 +1,6 @@
 using System;
 using Syvetix.Sync.DataStructures;
-using Syvetix.Sync.Schema.Enums;
+using static Syvetix.Sync.Schema.Enums;
 using Syvetix.Sync.Schema.Tables.Evals;
 using Syvetix.Sync.DataStructures.Attributes;
 

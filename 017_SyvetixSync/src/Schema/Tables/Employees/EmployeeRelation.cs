@@ -1,8 +1,7 @@
 using System;
 using Syvetix.Sync.DataStructures;
 using Syvetix.Sync.DataStructures.Attributes;
-using Syvetix.Sync.Schema.Tables.Dependents;
-using Syvetix.Sync.Enums;
+using static Syvetix.Sync.Schema.Enums;
 
 namespace Syvetix.Sync.Schema.Tables.Employees
 {

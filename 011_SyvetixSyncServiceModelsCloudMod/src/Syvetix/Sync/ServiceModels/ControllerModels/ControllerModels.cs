@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using ServiceStack.ServiceHost;
 using Syvetix.Sync.ServiceModels.CloudModels;
-using Syvetix.Sync.Logger;
 
 using Syvetix.Sync.ServiceModels.GlobalModels;
-using Syvetix.Sync.SyncProfile.GreatPlains;
 using Syvetix.Sync.Schema;
-using Syvetix.Sync.CloudSchema;
-using Syvetix.Sync.SqlAdapter;
 
 namespace Syvetix.Sync.ServiceModels.ControllerModels
 {

@@ -33,7 +33,7 @@ namespace Syvetix.Sync.ServiceStackUtils.Clients
         /// <summary>
         /// Send counts down from this value. A request is rethrown once the countdown reaches zero.
         /// </summary>
-        int RequestAttempts;
+        int RequestAttempts = 3;
         /// <summary>
         /// Only GetConnectionCreds reads this, to request a certificate when no usable one is
         /// installed.

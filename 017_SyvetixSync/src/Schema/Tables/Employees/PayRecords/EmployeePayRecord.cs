@@ -6,7 +6,7 @@ namespace Syvetix.Sync.Schema.Tables.Employees.PayRecords
 	using Syvetix.Sync.DataStructures;
 	using Syvetix.Sync.DataStructures.Attributes;
 	using Syvetix.Sync.Schema.Tables.Company;
-	using Syvetix.Sync.Schema.Tables.Employees.PayRecords.Enums;
+	using static Syvetix.Sync.Schema.Enums;
 
 	#endregion
 

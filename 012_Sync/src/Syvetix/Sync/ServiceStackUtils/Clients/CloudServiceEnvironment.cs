@@ -1,0 +1,12 @@
+namespace Syvetix.Sync.ServiceStackUtils.Clients
+{
+    public enum CloudServiceEnvironment
+    {
+        Live,
+        Staging,
+        Beta,
+        Sandbox,
+        DpiSyncTeam,
+        Local
+    }
+}

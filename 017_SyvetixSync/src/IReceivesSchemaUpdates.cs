@@ -1,0 +1,6 @@
+namespace Syvetix.Sync
+{
+	public interface IReceivesSchemaUpdates
+	{
+	}
+}
