@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Data;
-using Syvetix.SqlUtils;
 using System.Runtime.Serialization;
 using System.Security.Cryptography;
 using Syvetix.Sync.Adapters;

@@ -1,5 +1,5 @@
 using Syvetix.Sync.Schema;
-using Syvetix.Sync.Schema.Enums;
+using static Syvetix.Sync.Schema.Enums;
 using Syvetix.Sync.Schema.Tables.Benefits;
 using Syvetix.Sync.Schema.Tables.Company;
 using Syvetix.Sync.Schema.Tables.Employees;
@@ -9,7 +9,6 @@ using log4net;
 using SmartFormat;
 using Syvetix.Sync.DataStructures;
 using Syvetix.Sync.SyncDataAdapter;
-using Syvetix.Sync.SyncDataAdapterModel;
 using Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync;
 using System;
 using System.Collections.Generic;
@@ -18,7 +17,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
-using Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync.Exceptions;
 using Syvetix.Sync.DownSync;
 using System.Data;
 
@@ -509,7 +507,7 @@ INCLUDE ( 	[ID]) ON [PRIMARY]";
                                             }
 
                                             if(coverage == null)
-                                                throw new MissingMasterListCodeException(SyncCodeType.BenefitCode, sdr.GetString("HROptionCode"), 0);
+                                                throw new MissingMasterListCodeException(SyncCodeType.Benefit, sdr.GetString("HROptionCode"), 0);
 
                                             election.CoverageInfo = coverage;
 
@@ -795,7 +793,7 @@ INCLUDE ( 	[ID]) ON [PRIMARY]";
                                             earningCode.EarningsCode = sds.PayrollEarningsCodes.Where(i => i.EarningsCodeID == paycodeID).FirstOrDefault();
                                             if (earningCode.EarningsCode == null)
                                             {
-                                                throw new MissingMasterListCodeException(SyncCodeType.EarningsCode, paycodeID, 2226);
+                                                throw new MissingMasterListCodeException(SyncCodeType.Earnings, paycodeID, 2226);
                                             }
                                             earnings.Add(earningCode);
                                         }
@@ -830,7 +828,7 @@ INCLUDE ( 	[ID]) ON [PRIMARY]";
                                             taxCode.PayrollTaxCode = sds.PayrollTaxCodes.Where(i => i.TaxCodeID == localTax).FirstOrDefault();
                                             if (taxCode.PayrollTaxCode == null)
                                             {
-                                                throw new MissingMasterListCodeException(SyncCodeType.TaxCode, localTax, 2226);
+                                                throw new MissingMasterListCodeException(SyncCodeType.Tax, localTax, 2226);
                                             }
                                             taxCodes.Add(taxCode);
                                         }
@@ -901,7 +899,7 @@ INCLUDE ( 	[ID]) ON [PRIMARY]";
                                                         benefit.BenefitCode = sds.PayrollBenefitCodes.Where(i => i.BenefitCodeID.Trim() == sdrBenefits.GetString("Code")).FirstOrDefault();
                                                         if (benefit.BenefitCode == null)
                                                         {
-                                                            throw new MissingMasterListCodeException(SyncCodeType.BenefitCode, sdrBenefits.GetString("Code"), 0);
+                                                            throw new MissingMasterListCodeException(SyncCodeType.Benefit, sdrBenefits.GetString("Code"), 0);
                                                         }
                                                         benefit.NativeRowID = sdrBenefits.GetIntNullable("RowID");
                                                         benefits.Add(benefit);
@@ -937,7 +935,7 @@ INCLUDE ( 	[ID]) ON [PRIMARY]";
                                                         deduction.DeductionCode = sds.PayrollDeductionCodes.Where(i => i.DeductionCodeID.Trim() == dedCodeId).FirstOrDefault();
                                                         if (deduction.DeductionCode == null)
                                                         {
-                                                            throw new MissingMasterListCodeException(SyncCodeType.DeductionCode, dedCodeId, 2226);
+                                                            throw new MissingMasterListCodeException(SyncCodeType.Deduction, dedCodeId, 2226);
                                                         }
                                                         deduction.NativeRowID = sdrDeductions.GetIntNullable("RowID");
                                                         deductions.Add(deduction);
@@ -1004,7 +1002,7 @@ INCLUDE ( 	[ID]) ON [PRIMARY]";
                                                         earning.EarningsCode = sds.PayrollEarningsCodes.Where(i => i.EarningsCodeID == code).FirstOrDefault();
                                                         if (earning.EarningsCode == null)
                                                         {
-                                                            throw new MissingMasterListCodeException(SyncCodeType.EarningsCode, code, 2226);
+                                                            throw new MissingMasterListCodeException(SyncCodeType.Earnings, code, 2226);
                                                         }
 
                                                         earning.LocalTaxCode = sds.PayrollTaxCodes.Where(t => t.TaxLevel == JurisdictionType.Local && t.TaxCodeID == sdrEarnings.GetString("LocalTaxCode")).FirstOrDefault();
@@ -1416,9 +1414,9 @@ INCLUDE ( 	[ID]) ON [PRIMARY]";
                         relation.LastName = sdr.GetString("LastName");
                         relation.MiddleInitial = sdr.GetString("MiddleInitial");
                         relation.Order = sdr.GetInt("SequenceNumber");
-                        relation.RelationType = RelationType.EmergencyContact;
+                        relation.RelationType = RelationType.Contact;
                         relation.SSN = string.Empty;
-                        relation.StudentStatus = StudentStatus.Unknown;
+                        relation.StudentStatus = StudentStatus.NotSpecified;
 
                         relations.Add(relation);
                     }

@@ -1,5 +1,4 @@
 using Syvetix.Sync.Adapters.FlatFile;
-using Syvetix.Sync.Adapters.FlatFile.TypeConverters;
 
 namespace Syvetix.Sync.Adapters.Custom.EldeVia
 {

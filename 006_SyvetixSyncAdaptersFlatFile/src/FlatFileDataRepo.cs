@@ -65,7 +65,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
     /// </summary>
     /// <param name="syncObjectNamesOrFilePaths">Full/relative/file names of a file to match.</param>
     /// <returns>The FlatFileDataStore containing the data in the provided file, or null if not found.</returns>
-    public FlatFileDataStore Find(string[] syncObjectNamesOrFilePaths)
+    public FlatFileDataStore Find(params string[] syncObjectNamesOrFilePaths)
     {
       FlatFileDataStore store = null;
 

@@ -1,7 +1,7 @@
 using Syvetix.Sync.Adapters.FileBased;
 using Syvetix.Sync.DataStructures;
 using Syvetix.Sync.Schema;
-using Syvetix.Sync.Schema.Enums;
+using static Syvetix.Sync.Schema.Enums;
 using Syvetix.Sync.Schema.Tables.Benefits;
 using Syvetix.Sync.Schema.Tables.Company;
 using Syvetix.Sync.Schema.Tables.Employees;
@@ -305,7 +305,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
 
                         if (renamedFile)
                         {
-                            var fullNewFileName = Path.GetDirectoryName(filePath) + "\\" + fileNameWithoutExtension + Path.GetExtension(filePath);
+                            var fullNewFileName = Path.Combine(Path.GetDirectoryName(filePath), fileNameWithoutExtension + Path.GetExtension(filePath));
                             log.Info("File found with non-plural name. Renaming file from '" + filePath + "' to '" + fullNewFileName + "'.");
                             File.Move(filePath, fullNewFileName);
                             this.FlatConfig.FlatFileReader.InitFromPath(fullNewFileName);
@@ -328,7 +328,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
 
             this.FlatConfig.FlatFileReader.Release();
 
-            if (this.Validation == ValidationMode.Run)
+            if (this.Validation == ValidationMode.Verbose)
             {
                 ValidateKeyRelationships();
             }
@@ -1237,7 +1237,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
                         var sickTime = StringConverter.ConvertFromHash<decimal?>("SickTimeAvailable", employeeHash, null, ref conversionError, errorHandler);
 
                         ret.BirthDate = StringConverter.ConvertFromHash<DateTime>("BirthDate", employeeHash, new DateTime(1900, 1, 1), ref conversionError, errorHandler);
-                        ret.Gender = StringConverter.ConvertFromHash<Gender>("Gender", employeeHash, Gender.NotCaptured, ref conversionError, errorHandler);
+                        ret.Gender = StringConverter.ConvertFromHash<Gender>("Gender", employeeHash, Gender.Unknown, ref conversionError, errorHandler);
                         if (conversionError != null && employeeHash.ContainsKey("Gender"))
                         {
                             if (String.Equals(employeeHash["Gender"], "F", StringComparison.OrdinalIgnoreCase))
@@ -1250,7 +1250,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
                             }
                         }
 
-                        ret.EthnicOrigin = StringConverter.ConvertFromHash<EthnicOrigin>("EthnicOrigin", employeeHash, EthnicOrigin.NotCaptured, ref conversionError, errorHandler);
+                        ret.EthnicOrigin = StringConverter.ConvertFromHash<EthnicOrigin>("EthnicOrigin", employeeHash, EthnicOrigin.NotApplicable, ref conversionError, errorHandler);
                         ret.MostRecentHireDate = StringConverter.ConvertFromHash<DateTime>("BenefitAdjustedDate", employeeHash, new DateTime(1900, 1, 1), ref conversionError, errorHandler);
                         ret.EnrolledInDirectDeposit = StringConverter.ConvertFromHash<bool>("ActiveEmployeeDirectDeposit", employeeHash, true, ref conversionError, errorHandler);
                         ret.WorkHoursPerYear = StringConverter.ConvertFromHash<int>("WorkHoursPerYear", employeeHash, 2080, ref conversionError, errorHandler);
@@ -1554,7 +1554,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
                             if (employee.PrimaryPayCode.EarningsCode == null)
                             {
                                 employee.PrimaryPayCode = null;
-                                throw new MissingMasterListCodeException(SyncCodeType.EarningsCode, payCode, 0);
+                                throw new MissingMasterListCodeException(SyncCodeType.Earnings, payCode, 0);
                             }
 
                             employee.PrimaryPayCode.AnnualHoursWorked = StringConverter.ConvertFromHash<int>("AnnualHoursWorked", hashLine, 0, ref conversionError, errorHandler);
@@ -1685,7 +1685,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
 
                             if (save.EarningsCode == null)
                             {
-                                throw new MissingMasterListCodeException(SyncCodeType.EarningsCode, code, 2226);
+                                throw new MissingMasterListCodeException(SyncCodeType.Earnings, code, 2226);
                             }
 
                             save.StartDate = StringConverter.ConvertFromHash<DateTime>("StartDate", hashLine, record.PeriodStartDate ?? new DateTime(1900, 1, 1), ref conversionError, errorHandler);
@@ -1779,7 +1779,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
 
                             if (save.BenefitCode == null)
                             {
-                                throw new MissingMasterListCodeException(SyncCodeType.BenefitCode, code, 2223);
+                                throw new MissingMasterListCodeException(SyncCodeType.Benefit, code, 2223);
                             }
 
                             save.BenefitAmount = StringConverter.ConvertFromHash<decimal>("BenefitAmount", hashLine, 0.00m, ref conversionError, errorHandler);
@@ -1843,7 +1843,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
 
                             if (save.Code == null)
                             {
-                                throw new MissingMasterListCodeException(SyncCodeType.TaxCode, code, 0);
+                                throw new MissingMasterListCodeException(SyncCodeType.Tax, code, 0);
                             }
 
                             save.TaxAmount = StringConverter.ConvertFromHash<decimal>("TaxAmount", hashLine, 0.00m, ref conversionError, errorHandler);
@@ -1902,7 +1902,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
 
                             if (save.DeductionCode == null)
                             {
-                                throw new MissingMasterListCodeException(SyncCodeType.DeductionCode, code, 2225);
+                                throw new MissingMasterListCodeException(SyncCodeType.Deduction, code, 2225);
                             }
 
                             save.DeductionAmount = StringConverter.ConvertFromHash<decimal>("DeductionAmount", hashLine, 0.00m, ref conversionError, errorHandler);
@@ -1997,7 +1997,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
 
                             if (save.TimeOffCode == null)
                             {
-                                throw new MissingMasterListCodeException(SyncCodeType.TimeOffCode, code, 2232);
+                                throw new MissingMasterListCodeException(SyncCodeType.TimeOff, code, 2232);
                             }
 
                             save.Balance = StringConverter.ConvertFromHash<decimal>("Balance", hashLine, 0.00m, ref conversionError, errorHandler);
@@ -2084,7 +2084,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
                             save.DeclaredTips = StringConverter.ConvertFromHash<decimal>("DeclaredTips", hashLine, 0.00m, ref conversionError, errorHandler);
                             save.NetWages = StringConverter.ConvertFromHash<decimal>("NetWages", hashLine, 0.00m, ref conversionError, errorHandler);
                             var recordType = StringConverter.ConvertFromHash<string>("RecordType", hashLine, "Check", ref conversionError, errorHandler);
-                            save.RecordType = recordType.Equals("Check", StringComparison.OrdinalIgnoreCase) ? RecordType.Check : RecordType.EFT;
+                            save.RecordType = recordType.Equals("Check", StringComparison.OrdinalIgnoreCase) ? RecordType.Check : RecordType.DirectDeposit;
                             save.IsVoided = StringConverter.ConvertFromHash<bool>("IsVoided", hashLine, false, ref conversionError, errorHandler);
 
                             save.Address1 = StringConverter.ConvertFromHash<string>("EmployeeAddress1", hashLine, null, ref conversionError, errorHandler);
@@ -2109,7 +2109,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
                                 }
                                 else
                                 {
-                                    save.W4FilingStatus = W4FilingStatus.MarriedWithheldAtSingleRate;
+                                    save.W4FilingStatus = W4FilingStatus.MarriedFilingSingle;
                                 }
                             }
 

@@ -1,5 +1,4 @@
 using System;
-using SqlSyncDataAdapter;
 
 namespace Syvetix.Sync.Adapters.GenericSql
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SqlSyncDataAdapter;
-using SyncDataAdapter;
 using System.Data.SqlClient;
 
 namespace Syvetix.Sync.Adapters.GenericSql

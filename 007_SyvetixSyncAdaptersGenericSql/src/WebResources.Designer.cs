@@ -42,7 +42,7 @@ namespace Syvetix.Sync.Adapters.GenericSql
         {
             get
             {
-                return ResourceManager.GetString("controller", resourceCulture);
+                return Read("controller.js");
             }
         }
 
@@ -50,7 +50,16 @@ namespace Syvetix.Sync.Adapters.GenericSql
         {
             get
             {
-                return ResourceManager.GetString("view", resourceCulture);
+                return Read("view.html");
+            }
+        }
+
+        private static string Read(string name)
+        {
+            using (var stream = typeof(WebResources).Assembly.GetManifestResourceStream("WebResources." + name))
+            using (var reader = new global::System.IO.StreamReader(stream))
+            {
+                return reader.ReadToEnd();
             }
         }
     }

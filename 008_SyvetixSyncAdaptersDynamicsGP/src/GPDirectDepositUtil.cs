@@ -16,7 +16,6 @@ using Syvetix.Sync.DownSync;
 using System.Data.SqlClient;
 using System.Data;
 using System.Reflection;
-using Syvetix.Sync.Services.CoreModels;
 
 
 namespace Syvetix.Sync.Adapters.DynamicsGP

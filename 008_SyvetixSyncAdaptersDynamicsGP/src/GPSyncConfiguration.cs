@@ -4,10 +4,7 @@
  * GetAdapter call. For the web setup screen it gives a GPClientModule, which returns the
  * controller script and view markup stored in WebResources.
  */
-using Syvetix.Sync.Adapters.SqlSyncDataAdapter;
 using System;
-using Syvetix.Sync.Services.CoreModels;
-using SyncDataAdapter;
 
 namespace Syvetix.Sync.Adapters.DynamicsGP {
     /// <summary>

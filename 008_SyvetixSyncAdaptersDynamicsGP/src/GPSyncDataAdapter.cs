@@ -9,7 +9,7 @@
  * returning.
  */
 using log4net;
-using SqlUtils2;
+using static Syvetix.SqlUtils2;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -17,7 +17,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using Syvetix.Sync.Schema.Enums;
+using static Syvetix.Sync.Schema.Enums;
 using Syvetix.Sync.DownSync;
 using Syvetix.Sync.ServiceModels.ControllerModels;
 
@@ -630,14 +630,14 @@ VALUES (@specialTaxCode,@localMapping,@description,@descriptivePrefix,@type,@jur
                 {
                     { Gender.Male, 1 },
                     { Gender.Female, 2 },
-                    { EthnicOrigin.Specified, 1 },
+                    { EthnicOrigin.NotApplicable, 1 },
                     { EthnicOrigin.HispanicOrLatino, 2 },
-                    { EthnicOrigin.AmericanIndian, 3 },
+                    { EthnicOrigin.AmericanIndianOrAlaskan, 3 },
                     { EthnicOrigin.Asian, 4 },
-                    { EthnicOrigin.Black, 5 },
-                    { EthnicOrigin.Pacific, 6 },
+                    { EthnicOrigin.BlackOrAfricanAmerican, 5 },
+                    { EthnicOrigin.PacificIslander, 6 },
                     { EthnicOrigin.White, 7 },
-                    { EthnicOrigin.TwoOrMore, 8 }
+                    { EthnicOrigin.Mixed, 8 }
                 };
             }
         }

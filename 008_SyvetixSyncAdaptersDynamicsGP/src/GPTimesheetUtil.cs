@@ -10,10 +10,9 @@ using System;
 using Syvetix.Sync.DownSync;
 using System.Data.SqlClient;
 using Syvetix.Sync.Adapters;
-using Syvetix.SqlUtils2;
+using static Syvetix.SqlUtils2;
 using System.Data;
 using System.Reflection;
-using Syvetix.Sync.Services.CoreModels;
 
 
 namespace Syvetix.Sync.Adapters.DynamicsGP

@@ -39,7 +39,7 @@ namespace Syvetix.Sync.Adapters.Custom.BelneDex
 
         private String FormatPrefix(DateTime checkDate, string employeeID)
         {
-            return string.Format("{0:yyyyMMdd}{1}", checkDate, employeeID.ToFixedWidth(7, TrimOrPadStyle.LeftTrimToSize, '0'));
+            return string.Format("{0:yyyyMMdd}{1}", checkDate, employeeID.ToFixedWidth(7, TrimOrPadStyle.FromStart, '0'));
         }
     }
 }

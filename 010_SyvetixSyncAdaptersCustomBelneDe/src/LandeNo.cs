@@ -9,8 +9,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using log4net;
-using SyncDataAdapter;
-using Syvetix.Sync.Export;
 using Syvetix.Sync.Extensions;
 using Syvetix.Sync.DataStructures;
 using Syvetix.Sync.Schema;

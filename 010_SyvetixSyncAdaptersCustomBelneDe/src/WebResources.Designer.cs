@@ -48,20 +48,29 @@ namespace Syvetix.Sync.Adapters.Custom.BelneDex {
         }
         
         /// <summary>
-        ///   Looks up the localized string named controller.
+        ///   Reads the embedded src/WebResources/controller.js.
         /// </summary>
         internal static string controller {
             get {
-                return ResourceManager.GetString("controller", resourceCulture);
+                return Read("controller.js");
             }
         }
         
         /// <summary>
-        ///   Looks up the localized string named view.
+        ///   Reads the embedded src/WebResources/view.html.
         /// </summary>
         internal static string view {
             get {
-                return ResourceManager.GetString("view", resourceCulture);
+                return Read("view.html");
+            }
+        }
+
+        private static string Read(string name)
+        {
+            using (var stream = typeof(WebResources).Assembly.GetManifestResourceStream("WebResources." + name))
+            using (var reader = new global::System.IO.StreamReader(stream))
+            {
+                return reader.ReadToEnd();
             }
         }
     }

@@ -66,7 +66,7 @@ namespace Syvetix.Sync {
         /// </summary>
         internal static string controller {
             get {
-                return ResourceManager.GetString("controller", resourceCulture);
+                return Read("controller.js");
             }
         }
         
@@ -75,7 +75,14 @@ namespace Syvetix.Sync {
         /// </summary>
         internal static string view {
             get {
-                return ResourceManager.GetString("view", resourceCulture);
+                return Read("view.html");
+            }
+        }
+
+        private static string Read(string name) {
+            using (var stream = typeof(WebResources).Assembly.GetManifestResourceStream("WebResources." + name))
+            using (var reader = new global::System.IO.StreamReader(stream)) {
+                return reader.ReadToEnd();
             }
         }
     }

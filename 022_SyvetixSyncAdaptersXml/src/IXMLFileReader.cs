@@ -6,7 +6,7 @@ namespace Syvetix.Sync.Adapters.Xml
     public interface IXMLFileReader
     {
         XMLAdapterNode GetStartNode();
-        void InitFromPath(string filePath, string[] sections);
+        void InitFromPath(string filePath, params string[] sections);
         void Release();
     }
 }

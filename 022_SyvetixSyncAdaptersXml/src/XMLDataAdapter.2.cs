@@ -5,7 +5,7 @@ using System.Linq;
 using Syvetix.Sync.Adapters.FileBased;
 using Syvetix.Sync.DataStructures;
 using Syvetix.Sync.Schema;
-using Syvetix.Sync.Schema.Enums;
+using static Syvetix.Sync.Schema.Enums;
 using Syvetix.Sync.Schema.Tables.Benefits;
 using Syvetix.Sync.Schema.Tables.Company;
 using Syvetix.Sync.Schema.Tables.Employees;
@@ -55,7 +55,7 @@ namespace Syvetix.Sync.Adapters.Xml
 				{
 					string currentSection = startNode.GetCurrentSection();
 					Action<string, object, Type, Exception> callbackAction = null;
-					if (Validation == ValidationMode.Validate)
+					if (Validation == ValidationMode.Verbose)
 						callbackAction = callBackGenerator(currentSection, null);
 					log.Info("Filling master Departments");
 					if (currentSection == "DepartmentsList")
@@ -283,7 +283,7 @@ namespace Syvetix.Sync.Adapters.Xml
 									TaxCode dIRSPayrollTaxCode = new TaxCode
 									{
 										TaxCodeID = StringConverter.ConvertFromObjectDictionary("TaxCodeID", payrollTaxCode, String.Empty, ref conversionException, callbackAction),
-										TaxLevel = StringConverter.ConvertFromObjectDictionary("TaxLevel", payrollTaxCode, JurisdictionType.LOCAL.DBValue<string>(), ref conversionException, callbackAction).FromDBValue<JurisdictionType>(),
+										TaxLevel = StringConverter.ConvertFromObjectDictionary("TaxLevel", payrollTaxCode, JurisdictionType.Local.DBValue<string>(), ref conversionException, callbackAction).FromDBValue<JurisdictionType>(),
 										EmployeePaid = StringConverter.ConvertFromObjectDictionary("EmployeePaid", payrollTaxCode, false, ref conversionException, callbackAction),
 										DisplayName = StringConverter.ConvertFromObjectDictionary("DisplayName", payrollTaxCode, String.Empty, ref conversionException, callbackAction),
 										TaxType = StringConverter.ConvertFromObjectDictionary("TaxType", payrollTaxCode, String.Empty, ref conversionException, callbackAction),
@@ -308,7 +308,7 @@ namespace Syvetix.Sync.Adapters.Xml
 											FlatTaxAmount = 0.00m,
 											SubType = "Employee",
 											TaxCodeID = code.Code,
-											TaxLevel = JurisdictionType.FEDERAL,
+											TaxLevel = JurisdictionType.Federal,
 											TaxRate = 0.00m,
 											TaxType = "Withholding"
 										});
@@ -339,7 +339,7 @@ namespace Syvetix.Sync.Adapters.Xml
 										EarningCode = dIRSPayrollEarningsCodes.FirstOrDefault(i => i.EarningsCodeID == earningCode)
 									};
 
-									if (Validation == ValidationMode.Validate)
+									if (Validation == ValidationMode.Verbose)
 										ForeignKeyHandler("Payroll Earnings Code", earningCode, dIRSTimeOffCode.EarningCode);
 
 									dIRSTimeOffCodes.Add(dIRSTimeOffCode);
@@ -558,7 +558,7 @@ namespace Syvetix.Sync.Adapters.Xml
 										RequireEmployeeToAcknowledge = StringConverter.ConvertFromObjectDictionary("RequireEmployeeToAcknowledge", evaluationPolicy, false, ref conversionException, callbackAction),
 										CreatedDateUTC = StringConverter.ConvertFromObjectDictionary("CreatedDateUTC", evaluationPolicy, default(DateTime?), ref conversionException, callbackAction),
 										StartDateField = StringConverter.ConvertFromObjectDictionary("StartDateField", evaluationPolicy, EvaluationStartDateOption.CurrentDate.DBValue<string>(), ref conversionException, callbackAction).FromDBValue<EvaluationStartDateOption>(),
-										RecurrenceOffsetType = StringConverter.ConvertFromObjectDictionary("RecurrenceOffsetType", evaluationPolicy, RecurrenceOffsetType.Annual.DBValue<string>(), ref conversionException, callbackAction).FromDBValue<RecurrenceOffsetType>(),
+										RecurrenceOffsetType = StringConverter.ConvertFromObjectDictionary("RecurrenceOffsetType", evaluationPolicy, RecurrenceOffsetType.Years.DBValue<string>(), ref conversionException, callbackAction).FromDBValue<RecurrenceOffsetType>(),
 										RecurrenceValue = StringConverter.ConvertFromObjectDictionary("RecurrenceValue", evaluationPolicy, default(int?), ref conversionException, callbackAction),
 										IncludeGoals = StringConverter.ConvertFromObjectDictionary("IncludeGoals", evaluationPolicy, false, ref conversionException, callbackAction),
 										AllowEmployeeComments = StringConverter.ConvertFromObjectDictionary("AllowEmployeeComments", evaluationPolicy, false, ref conversionException, callbackAction),
@@ -576,7 +576,7 @@ namespace Syvetix.Sync.Adapters.Xml
 									{
 										criteriaID = StringConverter.ConvertFromObjectDictionary("CriteriaID", evaluationCritereum, 0, ref conversionException, callbackAction);
 										criteria = dIRSEvaluationCriteria.FirstOrDefault(i=> i.CriteriaID == criteriaID);
-										if (Validation == ValidationMode.Validate)
+										if (Validation == ValidationMode.Verbose)
 											ForeignKeyHandler("Evaluation Criterion", criteriaID, criteria);
 										dIRSEvaluationPolicy.Criteria.Add(criteria);
 									}
@@ -662,7 +662,7 @@ namespace Syvetix.Sync.Adapters.Xml
 													BenefitEffectiveStartDate = StringConverter.ConvertFromObjectDictionary("BenefitEffectiveStartDate", option, default(DateTime?), ref conversionException, callbackAction),
 													Provider = dIRSBenefitProviders.FirstOrDefault(i => i.NativeProviderName == providerID)
 												};
-												if (Validation == ValidationMode.Validate)
+												if (Validation == ValidationMode.Verbose)
 													ForeignKeyHandler("Provider", providerID, dIRSBenefitOption.Provider);
 												dIRSBenefitOption.Coverages = new SyncCollection<BenefitCoverage>();
 												object coverages;

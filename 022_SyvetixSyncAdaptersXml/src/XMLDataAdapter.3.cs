@@ -1,12 +1,10 @@
 using System;
-using Syvetix.Sync.SyncDataAdapter.SyncModel;
 using Syvetix.Sync.SyncDataAdapter;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
-using Syvetix.Sync.Adapters.Xml.SyncModel;
 using System.Collections;
 using System.Collections.Generic;
 using System.Xml.XPath;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Syvetix.Sync.Adapters.FileBased;
 using Syvetix.Sync.Schema;
-using Syvetix.Sync.Schema.Enums;
+using static Syvetix.Sync.Schema.Enums;
 using Syvetix.Sync.Schema.Tables.Company;
 using Syvetix.Sync.Schema.Tables.Employees;
 using Syvetix.Sync.Schema.Tables.Employees.PayRecords;
@@ -63,7 +63,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                         // Since we know an employee ID only now we need to create a new
                         // error handler with our current employee id
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees", iteratorEmployee.EmployeeID);
 
                         var positionId = StringConverter.ConvertFromObjectDictionary("PositionID", syncObject, string.Empty, ref conversionException, errorHandler);
@@ -97,7 +97,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                         // Now that the error handler knows our employee ID,
                         // lets do some validation like checking foreign keys
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                         {
                             ForeignKeyHandler("Position", positionId, iteratorEmployee.Position, null);
                             ForeignKeyHandler("Division", divisionId, iteratorEmployee.Division, null);
@@ -116,7 +116,7 @@ namespace Syvetix.Sync.Adapters.Xml
                         iteratorEmployee.EnrolledInDirectDeposit = StringConverter.ConvertFromObjectDictionary("EnrolledInDirectDeposit", syncObject, default(bool?), ref conversionException, errorHandler);
                         iteratorEmployee.EthnicOrigin =
                             StringConverter.ConvertFromObjectDictionary("EthnicOrigin", syncObject,
-                                    EthnicOrigin.None.DBValue<string>(), ref conversionException, errorHandler)
+                                    EthnicOrigin.NotApplicable.DBValue<string>(), ref conversionException, errorHandler)
                                 .FromDBValue<EthnicOrigin>();
                         iteratorEmployee.FirstName =
                             StringConverter.ConvertFromObjectDictionary("FirstName", syncObject, string.Empty,
@@ -184,16 +184,16 @@ namespace Syvetix.Sync.Adapters.Xml
                                     ref conversionException, errorHandler),
                             PayRateFrequency =
                                 StringConverter.ConvertFromObjectDictionary("PrimaryPayCodePayRateFrequency", syncObject,
-                                        EmployeePayRateFrequency.BiWeekly.DBValue<string>(), ref conversionException, errorHandler)
+                                        EmployeePayRateFrequency.TwoWeeks.DBValue<string>(), ref conversionException, errorHandler)
                                     .FromDBValue<EmployeePayRateFrequency>()
                         };
 
                         // Do any foreign key analysis we need
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             ForeignKeyHandler("Payroll Earnings Code", earningCodeId, iteratorEmployee.PrimaryPayCode.EarningsCode, iteratorEmployee);
 
                         // ~~~ Employee Subtype ~~~ //
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees -> ContactInformation", iteratorEmployee.EmployeeID);
 
                         if (syncObject.ContainsKey("AddressesList"))
@@ -286,12 +286,12 @@ namespace Syvetix.Sync.Adapters.Xml
                         iteratorEmployee.PrimaryAddress = iteratorEmployee.Addresses.FirstOrDefault(i => i.AddressID == primaryAddressId);
 
                         // FK checks here!
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             ForeignKeyHandler("Employee.Addresses(Primary)", primaryAddressId, iteratorEmployee.PrimaryAddress, iteratorEmployee);
 
                         // ~~~ Relations Subtype ~~~ //
 
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees -> EmployeeRelation", iteratorEmployee.EmployeeID);
 
                         if (syncObject.ContainsKey("RelationsList"))
@@ -348,12 +348,12 @@ namespace Syvetix.Sync.Adapters.Xml
                                                 ref conversionException, errorHandler),
                                         StudentStatus =
                                             StringConverter.ConvertFromObjectDictionary("StudentStatus", item,
-                                                    StudentStatus.FulltimeStudent.DBValue<string>(), ref conversionException, errorHandler)
+                                                    StudentStatus.FullTime.DBValue<string>(), ref conversionException, errorHandler)
                                                 .FromDBValue<StudentStatus>(),
                                     };
 
                                     // FK checks here!
-                                    if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                    if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                         ForeignKeyHandler("Employee.Addresses", lastId, relationsItem.ContactInformation, iteratorEmployee);
 
                                     iteratorEmployee.Relations.Add(relationsItem);
@@ -368,7 +368,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                         // ~~~ Benefit Codes Subtype ~~~ //
 
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees -> BenefitCodes", iteratorEmployee.EmployeeID);
 
 
@@ -392,7 +392,7 @@ namespace Syvetix.Sync.Adapters.Xml
                                     };
 
                                     // FK checks here!
-                                    if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                    if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                         ForeignKeyHandler("Payroll Benefit Code", thing, benefitCodesItem.BenefitCode, iteratorEmployee);
 
                                     iteratorEmployee.BenefitCodes.Add(benefitCodesItem);
@@ -407,7 +407,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                         // ~~~ Custom Fields Subtype ~~~ //
 
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees -> Custom Fields", iteratorEmployee.EmployeeID);
 
                         if (syncObject.ContainsKey("CustomFieldsList"))
@@ -446,7 +446,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                         // ~~~ Deduction Codes Subtype ~~~ //
 
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees -> Deduction Codes", iteratorEmployee.EmployeeID);
 
                         if (syncObject.ContainsKey("DeductionCodesList"))
@@ -490,7 +490,7 @@ namespace Syvetix.Sync.Adapters.Xml
                                     };
 
                                     // FK checks here!
-                                    if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                    if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                         ForeignKeyHandler("Payroll Deduction Code", lastId, deductionCodesItem.DeductionCode, iteratorEmployee);
 
                                     iteratorEmployee.DeductionCodes.Add(deductionCodesItem);
@@ -504,7 +504,7 @@ namespace Syvetix.Sync.Adapters.Xml
                         }
                         // ~~~ Direct Deposit Subtype ~~~ //
 
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees -> Direct Deposit", iteratorEmployee.EmployeeID);
 
 
@@ -555,7 +555,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                         // ~~~ Earnings Codes Subtype ~~~ //
 
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees -> Earnings Code", iteratorEmployee.EmployeeID);
 
 
@@ -579,7 +579,7 @@ namespace Syvetix.Sync.Adapters.Xml
                                     };
 
                                     // FK checks here!
-                                    if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                    if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                         ForeignKeyHandler("Payroll Earnings Code", lastId, earningsCodesItem.EarningsCode, iteratorEmployee);
 
                                     iteratorEmployee.EarningsCodes.Add(earningsCodesItem);
@@ -594,7 +594,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                         // ~~~ Evaluations Subtype ~~~ //
 
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees -> Evaluation", iteratorEmployee.EmployeeID);
 
                         if (syncObject.ContainsKey("EvaluationsList"))
@@ -651,7 +651,7 @@ namespace Syvetix.Sync.Adapters.Xml
                                     };
 
                                     // FK checks here!
-                                    if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                    if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                         ForeignKeyHandler("Evaluation Policy", lastId, evaluationsItem.EvaluationPolicy, iteratorEmployee);
 
                                     evaluationsItem.CriteriaScores = new SyncCollection<EmployeeEvaluationCriteriaScore>();
@@ -681,7 +681,7 @@ namespace Syvetix.Sync.Adapters.Xml
                                                 };
 
                                             // FK checks here!
-                                            if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                            if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                                 ForeignKeyHandler("Evaluation Criteria", fk ?? 0, tmpEmployeeEvaluationCriteriaScore.Criteria, iteratorEmployee);
 
                                             evaluationsItem.CriteriaScores.Add(tmpEmployeeEvaluationCriteriaScore);
@@ -700,7 +700,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                         // ~~~ Expense Subtype ~~~ //
 
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees -> Expense", iteratorEmployee.EmployeeID);
 
                         if (syncObject.ContainsKey("ExpensesList"))
@@ -745,7 +745,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                         // ~~~ Pay Records Subtype ~~~ //
 
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees -> PayRecords", iteratorEmployee.EmployeeID);
 
 
@@ -821,7 +821,7 @@ namespace Syvetix.Sync.Adapters.Xml
                                                 ref conversionException, errorHandler),
                                         RecordType =
                                             StringConverter.ConvertFromObjectDictionary("RecordType", item,
-                                                    RecordType.PayCheck.DBValue<string>(), ref conversionException, errorHandler)
+                                                    RecordType.Check.DBValue<string>(), ref conversionException, errorHandler)
                                                 .FromDBValue<RecordType>(),
                                         SequenceNumber =
                                             StringConverter.ConvertFromObjectDictionary("SequenceNumber", item, default(int),
@@ -848,7 +848,7 @@ namespace Syvetix.Sync.Adapters.Xml
                                     };
 
                                     // FK checks here!
-                                    if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                    if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                     {
                                         ForeignKeyHandler("Department", prhDepartmentId, payRecordsItem.Department, iteratorEmployee);
                                         ForeignKeyHandler("Location", prhLocationId, payRecordsItem.Location, iteratorEmployee);
@@ -856,7 +856,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                                     // ~~~ Benefit Details Subtype ~~~ //
 
-                                    if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                    if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                         errorHandler = callBackGenerator("Employees -> PayRecords -> Benefit Detail", iteratorEmployee.EmployeeID);
 
                                     payRecordsItem.Benefits = new SyncCollection<BenefitDetail>();
@@ -896,7 +896,7 @@ namespace Syvetix.Sync.Adapters.Xml
                                                 };
 
                                                 // FK checks here!
-                                                if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                                if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                                     ForeignKeyHandler("Benefit Code", prhBenefitCodeId, tmpBenefitDetail.BenefitCode, iteratorEmployee);
 
                                                 payRecordsItem.Benefits.Add(tmpBenefitDetail);
@@ -912,7 +912,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                                     // ~~~ Deduction Details Subtype ~~~ //
 
-                                    if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                    if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                         errorHandler = callBackGenerator("Employees -> PayRecords -> Deduction Detail", iteratorEmployee.EmployeeID);
 
                                     payRecordsItem.Deductions = new SyncCollection<DeductionDetail>();
@@ -952,7 +952,7 @@ namespace Syvetix.Sync.Adapters.Xml
                                                 };
 
                                                 // FK checks here!
-                                                if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                                if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                                     ForeignKeyHandler("Deduction Code", prhDeductionCodeId, tmpDeductionDetail.DeductionCode, iteratorEmployee);
 
                                                 payRecordsItem.Deductions.Add(tmpDeductionDetail);
@@ -968,7 +968,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                                     // ~~~ Direct Deposit Details Subtype ~~~ //
 
-                                    if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                    if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                         errorHandler = callBackGenerator("Employees -> PayRecords -> Direct Deposit Detail", iteratorEmployee.EmployeeID);
 
 
@@ -1015,7 +1015,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                                     // ~~~ Earnings Details Subtype ~~~ //
 
-                                    if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                    if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                         errorHandler = callBackGenerator("Employees -> PayRecords -> Earnings Detail", iteratorEmployee.EmployeeID);
 
                                     payRecordsItem.Earnings = new SyncCollection<EarningsDetail>();
@@ -1149,7 +1149,7 @@ namespace Syvetix.Sync.Adapters.Xml
                                                 };
 
                                                 // FK checks here!
-                                                if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                                if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                                 {
                                                     ForeignKeyHandler("Earnings Code", prhEarningsCodeId, tmpEarningDetail.EarningsCode, iteratorEmployee);
                                                     ForeignKeyHandler("Local Tax Code", prhTaxCodeId, tmpEarningDetail.LocalTaxCode, iteratorEmployee);
@@ -1169,7 +1169,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                                     // ~~~ Tax Details Subtype ~~~ //
 
-                                    if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                    if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                         errorHandler = callBackGenerator("Employees -> PayRecords -> Tax Detail", iteratorEmployee.EmployeeID);
 
                                     payRecordsItem.Taxes = new SyncCollection<TaxDetail>();
@@ -1246,7 +1246,7 @@ namespace Syvetix.Sync.Adapters.Xml
                                                 };
 
                                                 // FK checks here!
-                                                if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                                if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                                     ForeignKeyHandler("Payroll Tax Code", prhTaxCodeId2, tmpTaxDetail.Code, iteratorEmployee);
 
                                                 // check if tax code is federal code
@@ -1282,7 +1282,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                                     // ~~~ Time Off Balances Subtype ~~~ //
 
-                                    if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                    if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                         errorHandler = callBackGenerator("Employees -> PayRecords -> Time Off Balance History", iteratorEmployee.EmployeeID);
 
                                     payRecordsItem.TimeOffBalances = new SyncCollection<TimeOffBalanceHistory>();
@@ -1327,7 +1327,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
 
                                                 // FK checks here!
-                                                if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                                if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                                     ForeignKeyHandler("Time Off Code", timeOffCodeId, tmpTimeOffBalanceHistory.TimeOffCode, iteratorEmployee);
 
                                                 payRecordsItem.TimeOffBalances.Add(tmpTimeOffBalanceHistory);
@@ -1351,7 +1351,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                         // ~~~ Tax Codes Subtype ~~~ //
 
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees -> Tax Code", iteratorEmployee.EmployeeID);
 
                         if (syncObject.ContainsKey("PayrollTaxCodesList"))
@@ -1375,7 +1375,7 @@ namespace Syvetix.Sync.Adapters.Xml
                                         };
 
                                     // FK checks here!
-                                    if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                    if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                         ForeignKeyHandler("Payroll Tax Code", lastId, payrollTaxCodeItem.PayrollTaxCode, iteratorEmployee);
 
                                     iteratorEmployee.PayrollTaxCodes.Add(payrollTaxCodeItem);
@@ -1390,7 +1390,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                         // ~~~ State Exemptions Subtype ~~~ //
 
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees -> State Exemption", iteratorEmployee.EmployeeID);
 
                         if (syncObject.ContainsKey("StateExemptionsList"))
@@ -1427,7 +1427,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                         // ~~~ Suta Info Subtype ~~~ //
 
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees -> Suta Info", iteratorEmployee.EmployeeID);
 
                         if (syncObject.ContainsKey("SutaInfosList"))
@@ -1494,7 +1494,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                         // ~~~ Time Entries Subtype ~~~ //
 
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees -> Time Entry", iteratorEmployee.EmployeeID);
 
                         if (syncObject.ContainsKey("TimeEntriesList"))
@@ -1548,7 +1548,7 @@ namespace Syvetix.Sync.Adapters.Xml
                                                     ref conversionException, errorHandler)
                                         };
 
-                                    if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                    if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                         ForeignKeyHandler("Department", departmentId, timeEntriesItem.Department, iteratorEmployee);
 
                                     iteratorEmployee.TimeEntries.Add(timeEntriesItem);
@@ -1563,7 +1563,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                         // ~~~ Time Off Balance History Subtype ~~~ //
 
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees -> Time Off Balance History", iteratorEmployee.EmployeeID);
 
                         if (syncObject.ContainsKey("TimeOffBalanceHistoryList"))
@@ -1593,7 +1593,7 @@ namespace Syvetix.Sync.Adapters.Xml
                                                     i => i.TimeOffCodeID == timeoffCodeId)
                                         };
 
-                                    if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                                    if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                                         ForeignKeyHandler("TimeOffCode", timeoffCodeId, timeOffBalanceHistoryItem.TimeOffCode, iteratorEmployee);
 
                                     if (
@@ -1615,7 +1615,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
                         // ~~~ W4s Subtype ~~~ //
 
-                        if (Validation == SyncDataAdapterBase.ValidationMode.RecordMode)
+                        if (Validation == SyncDataAdapterBase.ValidationMode.Verbose)
                             errorHandler = callBackGenerator("Employees -> W4", iteratorEmployee.EmployeeID);
 
                         if (syncObject.ContainsKey("W4sList"))

@@ -8,7 +8,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using Syvetix.Sync.SyncDataAdapter;
 using log4net;
-using Syvetix.Sync.CommandLine;
 
 namespace Syvetix.Sync.Adapters.Xml
 {

@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using Syvetix.Sync.Schema;
 using SimpleXMLElement = System.Collections.Generic.Dictionary<string, string>;
 using SimpleXMLStruct = System.Collections.Generic.Dictionary<string, string>;
-using XMLAdapterNode = Syvetix.Sync.Adapters.Xml.XMLAdapterNode<string, string, System.Collections.Generic.Dictionary<string, string>, System.Collections.Generic.Dictionary<string, string>>;
-using XMLDataSet = System.Collections.Generic.List<Syvetix.Sync.Adapters.Xml.XMLAdapterNode<string, string, System.Collections.Generic.Dictionary<string, string>, System.Collections.Generic.Dictionary<string, string>>>;
-using XMLStruct = Syvetix.Sync.Adapters.Xml.XMLAdapterNode<string, string, System.Collections.Generic.Dictionary<string, string>, System.Collections.Generic.Dictionary<string, string>>;
 using System.Xml;
-using Syvetix.Sync.Log;
 using SmartFormat;
-using Syvetix.Sync.Operations.SyncContracts.Filters;
 
 namespace Syvetix.Sync.Adapters.Xml
 {

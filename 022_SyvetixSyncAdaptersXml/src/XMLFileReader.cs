@@ -15,7 +15,7 @@ namespace Syvetix.Sync.Adapters.Xml
             return xtr;
         }
 
-        public void InitFromPath(string filePath, string[] sections)
+        public void InitFromPath(string filePath, params string[] sections)
         {
             if (fileReader != null)
                 fileReader.Dispose();

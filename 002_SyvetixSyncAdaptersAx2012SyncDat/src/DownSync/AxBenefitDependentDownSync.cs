@@ -1,5 +1,4 @@
 using Syvetix.Sync.DownSync;
-using Microsoft.Dynamics.BusinessConnectorNet;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -217,14 +217,14 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
             {
                 AxEmployees.ForEach(emp =>
                 {
-                    emp.AxEmployeeElections.ForEach(axEmployeeElection =>
+                    emp.AxEmployeeElections.ForEach(enrolledElection =>
                     {
-                        AxRecord.ExecuteStmt(string.Format("SELECT * FROM %1 where %1.WORKERENROLLEDBENEFIT == {0}", axEmployeeElection.RECID));
+                        AxRecord.ExecuteStmt(string.Format("SELECT * FROM %1 where %1.WORKERENROLLEDBENEFIT == {0}", enrolledElection.RECID));
 
                         if (AxRecord.Found)
                         {
                             axEmployeeElectionDetail = AXBusinessConnectorExtensions.MapToObject<AxEmployeeElectionDetail>(AxRecord);
-                            axEmployeeElection.AxEmployeeElectionDetail = axEmployeeElectionDetail;
+                            enrolledElection.AxEmployeeElectionDetail = axEmployeeElectionDetail;
                         }
                     });
                 });
@@ -234,14 +234,14 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
             {
                 AxEmployees.ForEach(emp =>
                 {
-                    emp.AxEmployeeElections.ForEach(axEmployeeElection =>
+                    emp.AxEmployeeElections.ForEach(enrolledElection =>
                     {
-                        AxRecord.ExecuteStmt(string.Format("SELECT * FROM %1 where %1.WORKERENROLLEDBENEFIT == {0}", axEmployeeElection.RECID));
+                        AxRecord.ExecuteStmt(string.Format("SELECT * FROM %1 where %1.WORKERENROLLEDBENEFIT == {0}", enrolledElection.RECID));
 
                         if (AxRecord.Found)
                         {
                             AxPayrollWorkerEnrolledBenefitLimit axPayrollWorkerEnrolledBenefitLimit = AXBusinessConnectorExtensions.MapToObject<AxPayrollWorkerEnrolledBenefitLimit>(AxRecord);
-                            axEmployeeElection.AxPayrollWorkerEnrolledBenefitLimit = axPayrollWorkerEnrolledBenefitLimit;
+                            enrolledElection.AxPayrollWorkerEnrolledBenefitLimit = axPayrollWorkerEnrolledBenefitLimit;
                         }
                     });
                 });

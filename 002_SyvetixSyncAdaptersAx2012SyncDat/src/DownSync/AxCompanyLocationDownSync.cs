@@ -4,7 +4,6 @@ using System;
 using log4net;
 using System.Reflection;
 using Syvetix.Sync.DownSync;
-using DynamicsAx.Application;
 
 #endregion
 

@@ -1,4 +1,3 @@
-using DynamicsAx.Application;
 using Syvetix.Sync.DownSync;
 using System;
 

@@ -3,7 +3,6 @@
 using System;
 using log4net;
 using Syvetix.Sync.DownSync;
-using DynamicsAx.Application;
 
 #endregion
 

@@ -39,7 +39,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                             Person              = EmployeeID,
                             Locator             = change.PhoneOne,
                             Description         = "Home",
-                            Type                = (long)LogisticsElectronicAddressMethodType.Phone,
+                            Type                = (int)LogisticsElectronicAddressMethodType.Phone,
                             IsPrimary           = true,
                             LocatorExtension    = change.PhoneOneExtension ?? string.Empty,
                         });

@@ -5,7 +5,6 @@ using System.Linq;
 using log4net;
 using System.Reflection;
 using Syvetix.Sync.DownSync;
-using DynamicsAx.Application;
 
 #endregion
 

@@ -2,7 +2,6 @@
 
 using System.Collections.Generic;
 using System.Linq;
-using DynamicsAx.Application;
 using Syvetix.Sync.DownSync;
 
 #endregion

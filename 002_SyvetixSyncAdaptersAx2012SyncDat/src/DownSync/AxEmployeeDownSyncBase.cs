@@ -370,7 +370,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
             public long Person;
 
             public int GenderAX => (this.Gender == "Female") ? 2 : 1;
-            public int IsFullTimeStudentAX { get => IsFullTimeStudent switch { "Full-Time" => 1, _ => 0 }; }
+            public int IsFullTimeStudentAX { get => IsFullTimeStudent == "Full-Time" ? 1 : 0; }
         }
 
         protected class ElectronicAddress

@@ -52,6 +52,10 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
     public enum PayrollLimitPeriod
     {
         /// <summary>
+        /// No limit period set
+        /// </summary>
+        Unexpected = 0,
+        /// <summary>
         /// Pay period
         /// </summary>
         [Description("Pay period")]
@@ -76,5 +80,13 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
         /// </summary>
         [Description("Lifetime")]
         Lifetime = 5
+    }
+
+    /// <summary>
+    /// The AX enum of electronic address kinds (in AX's generated proxies, DynamicsAx.Application); only Phone is used.
+    /// </summary>
+    public enum LogisticsElectronicAddressMethodType
+    {
+        Phone = 1
     }
 }

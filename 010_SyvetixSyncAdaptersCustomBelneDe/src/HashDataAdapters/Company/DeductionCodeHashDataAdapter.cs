@@ -5,7 +5,7 @@ using System.Linq;
 using Syvetix.Sync.DataStructures;
 using Syvetix.Sync.Extensions;
 using Syvetix.Sync.Schema;
-using Syvetix.Sync.Schema.Enums;
+using static Syvetix.Sync.Schema.Enums;
 using Syvetix.Sync.Schema.Tables.Company;
 using log4net;
 

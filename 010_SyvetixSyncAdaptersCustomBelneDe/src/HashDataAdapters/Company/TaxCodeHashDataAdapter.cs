@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Syvetix.Sync.DataStructures;
-using Syvetix.Sync.Schema.Enums;
+using static Syvetix.Sync.Schema.Enums;
 using Syvetix.Sync.Schema.Tables.Company;
 using log4net;
 

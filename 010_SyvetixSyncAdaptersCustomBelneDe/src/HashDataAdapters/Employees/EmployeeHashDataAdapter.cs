@@ -5,7 +5,7 @@ using System.Data.SqlTypes;
 using Syvetix.Sync.Adapters.FlatFile;
 using Syvetix.Sync.DataStructures;
 using Syvetix.Sync.Extensions;
-using Syvetix.Sync.Schema.Enums;
+using static Syvetix.Sync.Schema.Enums;
 using Syvetix.Sync.Schema.Tables.Company;
 using Syvetix.Sync.Schema.Tables.Employees;
 using log4net;
@@ -170,7 +170,7 @@ namespace Syvetix.Sync.Adapters.Custom.BelneDex.HashDataAdapters.Employees
 
         private Gender ConvertGender(string s)
         {
-            const Gender defaultGender = Gender.Skipped;
+            const Gender defaultGender = Gender.Unknown;
 
             if (string.IsNullOrWhiteSpace(s))
                 return defaultGender;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Syvetix.Sync.DataStructures;
 using Syvetix.Sync.Extensions;
 using Syvetix.Sync.Schema;
-using Syvetix.Sync.Schema.Enums;
+using static Syvetix.Sync.Schema.Enums;
 using Syvetix.Sync.Schema.Tables.Company;
 using Syvetix.Sync.Schema.Tables.Employees;
 using Syvetix.Sync.Schema.Tables.Employees.PayRecords;
@@ -129,7 +129,7 @@ namespace Syvetix.Sync.Adapters.Custom.BelneDex.HashDataAdapters.Employees
 
         private RecordType ConvertRecordType(string s)
         {
-            var result = RecordType.ManualCheck;
+            var result = RecordType.Check;
 
             if (string.IsNullOrWhiteSpace(s))
                 return result;

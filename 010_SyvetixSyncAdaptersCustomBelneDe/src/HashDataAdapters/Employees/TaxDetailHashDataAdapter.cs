@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Syvetix.Sync.Extensions;
 using Syvetix.Sync.Schema;
-using Syvetix.Sync.Schema.Enums;
+using static Syvetix.Sync.Schema.Enums;
 using Syvetix.Sync.Schema.Tables.Company;
 using Syvetix.Sync.Schema.Tables.Employees.PayRecords;
 using log4net;
