@@ -72,7 +72,7 @@ namespace Syvetix.Sync.ServiceStackUtils.Clients
                 case CloudServiceEnvironment.DpiSyncTeam:
                     return "https://devsandbox.example/cloudservice:dpisync/";
                 case CloudServiceEnvironment.Local:
-                    return "http://localhost:8081/cloudservice/";
+                    return System.Configuration.ConfigurationManager.AppSettings["CloudServiceUrl"] ?? "http://localhost:8081/cloudservice/";
                 default:
                     // Any other enum value gives an empty address, and that empty address is what
                     // the constructor passes to the base client.
