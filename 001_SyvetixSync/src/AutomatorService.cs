@@ -474,7 +474,7 @@ namespace Syvetix.Sync
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            this.ServiceName = "Service1";
+            this.ServiceName = "GSAutomatorService";
         }
 
         #endregion

@@ -1,5 +1,4 @@
 using Syvetix.Sync;
-using Shared;
 using System;
 
 namespace InstallerUtil

@@ -3,7 +3,6 @@
  * response, so the page comes from the view alone, and each call slides the session expiry.
  */
 using Syvetix.Sync.Controller.Services.Base;
-using ServiceStack.DataAnnotations;
 using ServiceStack.ServiceHost;
 using ServiceStack.ServiceInterface;
 

@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using ServiceStack.Common.Web;
 using ServiceStack.ServiceHost;
 using ServiceStack.ServiceInterface;
-using Syvetix.Sync.Core;
 using Syvetix.Sync.ServiceStackUtils.Clients;
 
 namespace Syvetix.Sync.Controller.Services

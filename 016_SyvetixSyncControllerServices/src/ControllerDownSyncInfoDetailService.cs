@@ -9,7 +9,6 @@ using System;
 using System.Linq;
 
 using log4net;
-using ServiceStack.DataAnnotations;
 
 using Syvetix.Sync.Controller.Services.Base;
 using Syvetix.Sync.ServiceModels.CloudModels;

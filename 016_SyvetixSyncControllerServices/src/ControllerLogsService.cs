@@ -1,5 +1,5 @@
 using System.Linq;
-using Syvetix.Logging.LogConfigurator;
+using static Syvetix.Logging.LogConfigurator;
 using Syvetix.Sync.ServiceModels.ControllerModels;
 
 namespace Syvetix.Sync.Controller.Services

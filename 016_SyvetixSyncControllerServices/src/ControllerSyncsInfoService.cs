@@ -2,7 +2,6 @@ using Syvetix.Sync.Controller.Services.Base;
 using Syvetix.Sync.ServiceModels;
 using Syvetix.Sync.ServiceModels.CloudModels;
 using Syvetix.Sync.ServiceModels.ControllerModels;
-using Syvetix.Sync.ServiceModels.WebPortalModels;
 using ServiceStack.ServiceClient.Web;
 using System;
 using log4net;

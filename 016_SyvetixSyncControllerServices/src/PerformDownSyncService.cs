@@ -232,7 +232,7 @@ namespace Syvetix.Sync.Controller.Services
 
                     var statuses =
                         validChanges.Where(c => c.ChangeTable == changeTable).Select(c => c.ChangeID).Where(c => !errorsForTable.Select(e => e.ChangeID).ToList().Contains(c))
-                            .ToDictionary(d => d, d => DownSyncStatus.Completed)
+                            .ToDictionary(d => d, d => DownSyncStatus.Complete)
                             .Union(errorsForTable.Select(e => e.ChangeID).ToDictionary(d => d, d => DownSyncStatus.Errored))
                             .ToDictionary(a => a.Key, a => a.Value);
 

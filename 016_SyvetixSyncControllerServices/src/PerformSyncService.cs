@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using Syvetix.Logging;
 using Syvetix.Sync.Schema.Tables.Employees;
-using SqlSyncDataAdapter;
 using System;
 using System.Configuration;
 using System.IO;
@@ -13,23 +12,15 @@ using ServiceStack.ServiceClient.Web;
 using Syvetix.Sync.Controller.Services.Base;
 using Syvetix.Sync.DataStructures;
 using Syvetix.Sync.ServiceModels.CloudModels;
-using Syvetix.Sync.ServiceModels.CloudModels.RecordServices.ContactServices;
 using Syvetix.Sync.ServiceModels.CloudModels.StatusServices;
 using Syvetix.Sync.ServiceModels.ControllerModels;
 using Syvetix.Sync.ServiceStackUtils;
 using Syvetix.Sync.ServiceStackUtils.Clients;
-using Syvetix.Sync.ServiceStackUtils.Clients.Base;
 using Syvetix.Sync.ServiceStackUtils.Serialization;
-using Syvetix.Sync.Synchronization.Configuration;
-using Syvetix.Sync.Sync;
-using Syvetix.Sync.Utilities.Common;
-using SyncDataAdapter.Up;
 using log4net;
 using ServiceStack.ServiceInterface;
 using ServiceStack.ServiceInterface.Auth;
 using Syvetix.Sync.Schema;
-using Syvetix.Sync.ServiceModels.CloudModels.RecordServices.EmployeeServices;
-using SyncDataAdapter;
 
 namespace Syvetix.Sync.Controller.Services
 {
@@ -89,7 +80,7 @@ namespace Syvetix.Sync.Controller.Services
                 }
                 
 
-                using (var cloudClient = GetCloudClientForPCID(parentCompanyID, processingTransaction: false))
+                using (var cloudClient = GetCloudClientForPCID(parentCompanyID, singleInstance: false))
                 {
                     
                     log.Info("ProfileID " + request.Profile.ProfileID + ": Getting active modules from the cloud...");
@@ -129,7 +120,7 @@ namespace Syvetix.Sync.Controller.Services
                     adapter.VerboseLogger += adapter_LogVerbose;
 
                     adapter.Validation = request.IsTestSync
-                        ? SyncDataAdapterBase.ValidationMode.Loose
+                        ? SyncDataAdapterBase.ValidationMode.Verbose
                         : SyncDataAdapterBase.ValidationMode.Normal;
 
                     // Initialize the adapter.
@@ -355,15 +346,15 @@ namespace Syvetix.Sync.Controller.Services
                             failedSync = true;
                             log.InfoFormat("ProfileID " + request.Profile.ProfileID + ": Segment upload failed. Authentication failed.");
                             break;
-                        case DataSetErrors.Cancelled:
+                        case DataSetErrors.SyncCancelled:
                             failedSync = true;
                             log.InfoFormat("ProfileID " + request.Profile.ProfileID + ": Segment upload failed. Sync has been cancelled.");
                             break;
-                        case DataSetErrors.FailedEarlier:
+                        case DataSetErrors.SyncFullFailure:
                             failedSync = true;
                             log.InfoFormat("ProfileID " + request.Profile.ProfileID + ": Segment upload failed. Sync has already fully failed.");
                             break;
-                        case DataSetErrors.Unknown:
+                        case DataSetErrors.SegmentErrored:
                             throw new Exception("Failed uploading a data set. Server-side should have more details.");
                     }
 

@@ -5,6 +5,7 @@ using Syvetix.Sync.ServiceStackUtils.Clients;
 using log4net;
 using ServiceStack.ServiceClient.Web;
 using System;
+using ConnectionTest = Syvetix.Sync.ServiceModels.CloudModels.ConnectionTest;
 
 namespace Syvetix.Sync.Controller.Services
 {

@@ -6,7 +6,6 @@ using Syvetix.Sync.ServiceStackUtils.Clients;
 using log4net;
 using ServiceStack.ServiceClient.Web;
 using ServiceStack;
-using SharedClientUtils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,6 @@ using Syvetix.Sync.ServiceModels.CloudModels;
 using Syvetix.Sync.ServiceModels.ControllerModels;
 using log4net;
 using ServiceStack.ServiceClient.Web;
-using SharedClientUtils;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

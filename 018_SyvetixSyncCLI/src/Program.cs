@@ -12,13 +12,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
-using Syvetix.CommonUtils.Clients;
 using Syvetix.Logging;
 using Syvetix.Sync.ServiceModels.CloudModels;
 using Syvetix.Sync.ServiceModels.ControllerModels;
 using Syvetix.Sync.ServiceStackUtils.Clients;
 using ServiceStack.ServiceClient.Web;
-using SharedClientUtils;
 
 namespace Syvetix.Sync.CLI {
     public class Program {

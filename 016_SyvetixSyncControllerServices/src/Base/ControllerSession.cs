@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Syvetix.Sync.ServiceStackUtils.Clients;
-using Syvetix.Sync.ServiceStackUtils.Clients.Base;
 using ServiceStack.ServiceInterface.Auth;
 
 namespace Syvetix.Sync.Controller.Services.Base

@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using Syvetix.Sync.Controller.Services.Base;
 using Syvetix.Sync.ServiceModels.GlobalModels;
-using Syvetix.Sync.ServiceStackUtils.Clients.Base;
 using log4net;
 using ServiceStack.ServiceInterface;
 

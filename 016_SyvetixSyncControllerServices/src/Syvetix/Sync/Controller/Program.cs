@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Configuration.Install;
 using System.Net;
 using System.Reflection;
 using System.ServiceProcess;
 using System.Threading;
-using Syvetix.Common;
-using Syvetix.Common.Component;
 using Syvetix.Logging;
 using log4net;
 
@@ -18,7 +17,7 @@ namespace Syvetix.Sync.Controller
 
         private static string GetListenerPath()
         {
-            return "https://+/controllerservice/";
+            return ConfigurationManager.AppSettings["ControllerListenerPath"] ?? "https://+/controllerservice/";
         }
 
         static void Main(string[] args)

@@ -6,6 +6,7 @@
  * service as soon as installation finishes.
  */
 using System.Configuration.Install;
+using Installer = System.Configuration.Install.Installer;
 using System.Security.Permissions;
 using System.Web;
 using System.ServiceProcess;
