@@ -142,7 +142,7 @@ namespace Syvetix.Sync
                     var controller = new ServiceController(serviceName);
                     if (controller != null)
                     {
-                        log.Debug("Uninstalling service '{ServiceName}'", new { ServiceName = serviceName });
+                        log.DebugSmart("Uninstalling service '{ServiceName}'", new { ServiceName = serviceName });
 
                         string output;
                         string error;
@@ -159,7 +159,7 @@ namespace Syvetix.Sync
                 }
                 catch
                 {
-                    log.Debug("Exception uninstalling service  '{ServiceName}'. This is OK.", new { ServiceName = serviceName });
+                    log.DebugSmart("Exception uninstalling service  '{ServiceName}'. This is OK.", new { ServiceName = serviceName });
                 }
 
                 // get download uri
@@ -299,7 +299,7 @@ namespace Syvetix.Sync
         {
             try
             {
-                var processes = Process.GetProcessesByName(Path.GetFileName(processName));
+                var processes = Process.GetProcessesByName(Path.GetFileNameWithoutExtension(processName));
 
                 foreach (var process in processes) 
                 {

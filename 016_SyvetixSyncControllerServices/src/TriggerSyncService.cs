@@ -129,7 +129,7 @@ namespace Syvetix.Sync.Controller.Services
                     });
                 }
 
-                LogConfigurator.GetLogFiles(LogConfigurator.LogHostLocation.Client).Select(file => new SupportFileUploaderCompressed(CloudClient, file)).ToList();
+                LogConfigurator.GetLogFiles(LogConfigurator.LogHostLocation.Client).Select(file => new SupportFileUploaderCompressed(CloudClient, file)).ToList().ForEach(u => u.Transmit());
                 return new TriggerSyncResponse { ErrorMessage = "Sync failed." };
             }
         }

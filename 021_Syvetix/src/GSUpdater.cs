@@ -193,7 +193,7 @@ namespace Syvetix
             //kill any other installers that might be running
             try
             {
-                foreach (Process p in Process.GetProcessesByName(Path.GetFileName(processName)))
+                foreach (Process p in Process.GetProcessesByName(Path.GetFileNameWithoutExtension(processName)))
                 {
                     if (p != null)
                     {
