@@ -153,6 +153,7 @@ namespace Syvetix.Sync.Controller.Services
                                 FriendlyMessage = $"Failed to downsync change"
                             });
                         }
+                        downSyncErrors.AddRange(changeErrors);
 
                         CloudClient.Post(new DownSyncStatusRequest
                         {

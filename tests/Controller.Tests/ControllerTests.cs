@@ -282,6 +282,7 @@ public class ControllerTests : IClassFixture<Hosts>
 
         client.Post(new PerformDownSync { WorkspaceID = 1001, TheirCompanyID = "1001", ChangesToDownSync = new[] { "2~SYNC_EmployeeAddressChanges" } });
         Assert.Contains(hosts.Cloud.Data.DownSyncErrors, e => e.ChangeID == 2 && e.ErrorMessage.Contains("not downsyncable"));
+        Assert.Equal("Errored", hosts.Cloud.Data.DownSyncChanges.Single(c => c.Change.ChangeID == 2).Change.Status.ToString());
 
         client.Post(new ReportDownSyncErrors { DownsyncErrors = new[] { new DownSyncErrorDetail { ChangeID = 1, ChangeTable = "SYNC_EmployeeChanges", ErrorMessage = "from the client" } } });
         Assert.Contains(client.Get(new ControllerDownSyncInfoDetail { WorkspaceID = 1001, CompanyID = "1001", ChangeTable = "SYNC_EmployeeChanges", ChangeID = 1 }).Response.DownSyncErrors,
