@@ -15,7 +15,7 @@ namespace Adapters.Tests
     /// Reaches an adapter the way the controller does: the configuration is stored as bytes and
     /// loaded back, and the job runs through the adapter's public steps.
     /// </summary>
-    internal sealed class ControllerRun
+    public sealed class ControllerRun
     {
         public readonly SyncConfigurationBase Config;
         public readonly SyncDataAdapterBase Adapter;

@@ -13,7 +13,11 @@ using QuaraNo;
 using ServiceStack.ServiceClient.Web;
 using ServiceStack.ServiceInterface.Auth;
 using Syvetix.Sync;
+using Adapters.Tests;
+using Syvetix.Sync.Adapters.Custom.BelneDex;
+using Syvetix.Sync.Adapters.Custom.EldeVia;
 using Syvetix.Sync.Adapters.DynamicsGP;
+using Syvetix.Sync.Adapters.Xml;
 using Syvetix.Sync.Adapters.FlatFile;
 using Syvetix.Sync.Controller;
 using Syvetix.Sync.Controller.Services;
@@ -234,6 +238,23 @@ public class ControllerTests : IClassFixture<Hosts>
         Assert.Equal(id, client.Get(new ControllerSyncsInfo { ProfileIDs = new[] { profile.ProfileID } }).Syncs.Single().SyncID);
         Assert.Contains(client.Get(new SyncOutput { SyncID = id }).Output, o => o.MessageDetail == "Gathering Employee sync data");
         Assert.Contains(client.Get(new ControllerLogs()).LogEntries, l => l.Message.Contains("Sync Requested: { Profile ID: " + profile.ProfileID));
+    }
+
+    [Fact]
+    public void XmlEldeViaAndZalravanCountySourcesSyncThroughTheController()
+    {
+        var xml = Path.Combine(ControllerRun.NewFolder(), "data.xml");
+        File.WriteAllText(xml, "<SyncDataSet><EmployeesList><Employee><EmployeeID>X1</EmployeeID><FirstName>Ann</FirstName></Employee></EmployeesList></SyncDataSet>");
+        var eldeVia = ControllerRun.WriteTable(Path.Combine(ControllerRun.NewFolder(), "eldevia.csv"), "EmployeeID,FirstName,LastName", "V1,Ann,Able");
+        var county = ControllerRun.NewFolder();
+        ControllerRun.WriteTables(Path.Combine(county, "export.xls"), new Dictionary<string, string[]> { { "gsemployee", new[] { "EMPLOYEEID,PRFNME,PRLNME", "1001,Ann,Able" } } });
+        foreach (var config in new SyncConfigurationBase[] { new XMLConfiguration { FilePath = xml, SourceCompanyID = "XML" },
+            new EldeViaSyncConfiguration { FilePath = eldeVia, SourceCompanyID = "EV" }, new BelneDexSyncConfiguration { Directory = county, SourceCompanyID = "ZC" } })
+        {
+            int id = client.Post(new TriggerSync { ProfileID = hosts.NewProfile(config, "1001").ProfileID, TriggerType = "Manual" }).SyncID.Value;
+            Assert.Equal(SyncStatuses.PublishComplete, client.Get(new ControllerSyncInfo { SyncID = id }).Info.SyncStatus);
+            Assert.Equal(2, client.Get(new ControllerSyncSegmentsInfo { SyncID = id }).SyncSegments.Length);
+        }
     }
 
     [Fact]
