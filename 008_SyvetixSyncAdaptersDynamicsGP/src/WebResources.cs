@@ -1,3 +1,5 @@
+using Syvetix.Sync.Extensions;
+
 namespace Syvetix.Sync.Adapters.DynamicsGP
 {
     /// <summary>
@@ -5,17 +7,8 @@ namespace Syvetix.Sync.Adapters.DynamicsGP
     /// </summary>
     internal static class WebResources
     {
-        internal static string controller { get { return Read("controller.js"); } }
+        internal static string controller { get { return typeof(WebResources).Assembly.ReadEmbeddedText("WebResources.controller.js"); } }
 
-        internal static string view { get { return Read("view.html"); } }
-
-        private static string Read(string name)
-        {
-            using (var stream = typeof(WebResources).Assembly.GetManifestResourceStream("WebResources." + name))
-            using (var reader = new System.IO.StreamReader(stream))
-            {
-                return reader.ReadToEnd();
-            }
-        }
+        internal static string view { get { return typeof(WebResources).Assembly.ReadEmbeddedText("WebResources.view.html"); } }
     }
 }

@@ -66,7 +66,7 @@ namespace Syvetix.Sync {
         /// </summary>
         internal static string controller {
             get {
-                return Read("controller.js");
+                return global::Syvetix.Sync.Extensions.AssemblyExtensions.ReadEmbeddedText(typeof(WebResources).Assembly, "WebResources.controller.js");
             }
         }
         
@@ -75,14 +75,7 @@ namespace Syvetix.Sync {
         /// </summary>
         internal static string view {
             get {
-                return Read("view.html");
-            }
-        }
-
-        private static string Read(string name) {
-            using (var stream = typeof(WebResources).Assembly.GetManifestResourceStream("WebResources." + name))
-            using (var reader = new global::System.IO.StreamReader(stream)) {
-                return reader.ReadToEnd();
+                return global::Syvetix.Sync.Extensions.AssemblyExtensions.ReadEmbeddedText(typeof(WebResources).Assembly, "WebResources.view.html");
             }
         }
     }
