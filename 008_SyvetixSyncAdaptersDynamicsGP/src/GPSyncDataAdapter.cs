@@ -658,6 +658,7 @@ VALUES (@specialTaxCode,@localMapping,@description,@descriptivePrefix,@type,@jur
                 {
                     using (var con = new SqlConnection(SqlConfig.ConnectionString))
                     {
+                        con.Open();
                         // Changes are grouped by EmployeeID, so each employee's direct deposit
                         // changes are handed over together. The as-cast yields null for any item
                         // that is not an EmployeeDirectDepositChange.
@@ -667,9 +668,8 @@ VALUES (@specialTaxCode,@localMapping,@description,@descriptivePrefix,@type,@jur
 
                         foreach (var changeGroupByEmployee in groupedChanges)
                         {
-                            // The connection is passed as created here, without being opened in
-                            // this method; the per-employee errors from each call are appended in
-                            // group order.
+                            // The connection is opened above and shared by every call; the
+                            // per-employee errors from each call are appended in group order.
                             result.AddRange(GPDirectDepositUtil.DownSyncDirectDepositChangesForEmployee(changeGroupByEmployee, con));
                         }
                     }

@@ -252,7 +252,7 @@ CREATE TABLE dbo.GO_TableCounts (
                         }
                         log.Debug(logStr.ToString());
                         log.Debug("EXITING: " + MethodBase.GetCurrentMethod().Name);
-                        return match;
+                        return !match;
                     }
                 }
             }

@@ -429,7 +429,8 @@ namespace CloudService
                     var g = s.Grid;
                     g.Status = s.Sync.ErrorStatus ?? s.Sync.SyncStatus;
                     g.StartTime = s.Sync.CreateTimeUTC;
-                    g.EndTime = s.Sync.PublishFinishTimeUTC ?? (Active(s) ? null : s.Sync.UploadFinishTimeUTC);
+                    g.EndTime = s.Sync.PublishFinishTimeUTC ?? (Active(s) ? null : s.Sync.UploadFinishTimeUTC)
+                        ?? (s.Sync.ErrorStatus == SyncErrorStatuses.FullFailure ? s.Errors.Max(e => (DateTime?)e.TimestampUTC) : null); // failed before it uploaded: when its last error came
                     return g;
                 }).ToList()
             };

@@ -27,7 +27,12 @@ namespace ZalnoTroService
         {
             string[] s;
             if (regKey == null || !seed.TryGetValue(regKey, out s)) return null;
-            var key = new RSACryptoServiceProvider(2048);
+            // Mono.Security writes the key's numbers at their full width, so one that begins with a zero byte is not DER
+            // and the PFX loads without its private key under Mono: such a key is drawn again.
+            RSACryptoServiceProvider key;
+            RSAParameters k;
+            do { key = new RSACryptoServiceProvider(2048); k = key.ExportParameters(true); }
+            while (new[] { k.D, k.DP, k.DQ, k.InverseQ }.Any(b => b[0] == 0));
             byte[] serial = Guid.NewGuid().ToByteArray();
             serial[0] &= 0x7F;
             var builder = new X509CertificateBuilder(3) { SerialNumber = serial, IssuerName = "CN=ZalnoTro", SubjectName = "CN=" + s[0] + "-" + s[1],

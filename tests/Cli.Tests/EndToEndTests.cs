@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -6,6 +7,7 @@ using Syvetix.Sync;
 using Syvetix.Sync.Adapters.FlatFile;
 using Syvetix.Sync.ServiceModels.CloudModels;
 using Syvetix.Sync.ServiceModels.ControllerModels;
+using Syvetix.Sync.ServiceStackUtils.Clients;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -60,18 +62,39 @@ namespace Cli.Tests
         {
             var profile = NewProfile("AUTO1", "Automatic");
             var service = new AutomatorService();
+            var controller = new TriggerWatch();
             typeof(AutomatorService).GetField("_regKey", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(service, "ZT1001AA");
+            typeof(AutomatorService).GetField("_controllerService", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(service, controller);
             var loop = new Thread(service.DoWork);
             loop.Start();
-            var sync = Enumerable.Range(0, 600).Select(i => { Thread.Sleep(100); return hosts.Cloud.Data.Syncs.FirstOrDefault(s => s.Sync.ProfileID == profile.ProfileID && s.Sync.PublishFinishTimeUTC != null); })
-                .FirstOrDefault(s => s != null);
+            var answered = controller.Answered.Wait(TimeSpan.FromMinutes(1)); // the pass's trigger, answered once the sync has ended
             loop.Abort();
-            Assert.Equal("Automatic", sync.Sync.ClientSyncTriggerType);
-            Assert.Null(sync.Sync.ErrorStatus);
+            loop.Join();
+
+            Assert.True(answered);
+            SyncMaster sync;
+            lock (hosts.Cloud.Data) sync = hosts.Cloud.Data.Syncs.Single(s => s.Sync.ProfileID == profile.ProfileID).Sync;
+            Assert.Equal("Automatic", sync.ClientSyncTriggerType);
+            Assert.NotNull(sync.PublishFinishTimeUTC);
+            Assert.Null(sync.ErrorStatus);
 
             // once synced without errors, the adapter decides: the flat files have not changed since
             string trigger;
             Assert.False(RuleTests.IsDue(profile, new SyncProfileReference { ScheduleType = "Automatic" }, DateTime.Now, out trigger));
+        }
+    }
+
+    /// <summary>The controller client that the automator builds, telling when a trigger has been answered.</summary>
+    class TriggerWatch : SyncControllerServiceClient
+    {
+        public readonly ManualResetEventSlim Answered = new ManualResetEventSlim();
+
+        public TriggerWatch() : base(ConfigurationManager.AppSettings["SyncControllerUrl"]) { }
+
+        public override TResponse Send<TResponse>(string httpMethod, string relativeOrAbsoluteUrl, object request)
+        {
+            try { return base.Send<TResponse>(httpMethod, relativeOrAbsoluteUrl, request); }
+            finally { if (request is TriggerSync) Answered.Set(); }
         }
     }
 }

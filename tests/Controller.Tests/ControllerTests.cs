@@ -89,9 +89,12 @@ public class Hosts : IDisposable
         return Client.Post(new ControllerSyncProfile { Profile = profile }).Profile;
     }
 
+    /// <summary>
+    /// The controller's -debug run ends with the test host, as it would with Ctrl+C: unloading its domain under Mono can
+    /// wait for ever on a request still under way there (its thread catches the abort and calls the cloud again).
+    /// </summary>
     public void Dispose()
     {
-        AppDomain.Unload(controller);
         Cloud.Stop();
     }
 }
@@ -368,5 +371,6 @@ public class ControllerTests : IClassFixture<Hosts>
             client.Get(new SpecialStateTax { ProfileID = gp }).ErrorMessage, client.Post(new TruncateSqlChecksums { ProfileID = gp }).ErrorMessage })
             Assert.False(string.IsNullOrEmpty(error) || error.Contains("cast"), error);
         Assert.Contains("cast", client.Get(new GPPayrollCodes { ProfileID = flat }).ErrorMessage);
+        Assert.Null(client.Post(new TruncateSqlChecksums { ProfileID = flat }).ErrorMessage); // not a SQL source: nothing to clear
     }
 }

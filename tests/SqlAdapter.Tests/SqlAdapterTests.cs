@@ -91,6 +91,15 @@ public class SqlAdapterTests
     }
 
     [Fact]
+    public void W2ChangeRowsBecomeStateW2Changes()
+    {
+        var rows = new List<IDictionary<string, object>> { new Dictionary<string, object> { { "ChangeID", 21L }, { "State", "IL" }, { "StateW2ID", "1234-5" } } };
+        var change = Assert.IsType<CompanyStateW2InfoChange>(DownSyncChangeFactory.GetChangesFromDictionaries("SYNC_CompanyStateW2Changes", rows).Single());
+        Assert.Equal(21, change.ChangeID);
+        Assert.Equal("1234-5", change.StateW2ID);
+    }
+
+    [Fact]
     public void ControllerClientAddressComesFromSettings()
     {
         using (var client = new ServiceClientFactory<SyncControllerServiceClient>().CreateInstance(false))

@@ -37,7 +37,8 @@ namespace Syvetix.Sync.DownSync
             { "SYNC_EmployeeDirectDepositChanges", typeof(EmployeeDirectDepositChange) },
             { "SYNC_EmployeeI9Changes", typeof(EmployeeI9Change) },
             { "SYNC_EmployeeW4Changes", typeof(EmployeeW4Change) },
-            { "SYNC_CompanySUTAChanges", typeof(CompanySUTAChange) }
+            { "SYNC_CompanySUTAChanges", typeof(CompanySUTAChange) },
+            { "SYNC_CompanyStateW2Changes", typeof(CompanyStateW2InfoChange) }
         };
 
         /// <summary>

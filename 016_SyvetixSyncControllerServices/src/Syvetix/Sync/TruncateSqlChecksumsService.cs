@@ -24,10 +24,10 @@ namespace Syvetix.Sync
                     var profile = profileResponse.Profile;
                     if (profile != null)
                     {
-                        var sqlMemberSetup = (SqlSyncConfigurationBase) profile.LoadConfigurationFromStoredBytes();
+                        var sqlMemberSetup = profile.LoadConfigurationFromStoredBytes() as SqlSyncConfigurationBase;
                         if (sqlMemberSetup != null)
                         {
-                            var sda = (SqlSyncDataAdapterBase) sqlMemberSetup.GetAdapter();
+                            var sda = sqlMemberSetup.GetAdapter() as SqlSyncDataAdapterBase;
                             sda?.ClearChecksums((SqlSyncDataAdapterBase.TruncateChecksumsOption) Enum.Parse(typeof (SqlSyncDataAdapterBase.TruncateChecksumsOption), request.TruncateType.ToString()), sqlMemberSetup);
                         }
                     }
