@@ -37,7 +37,6 @@ public class Hosts : IDisposable
 {
     public readonly CloudServiceAppHost Cloud = new CloudServiceAppHost(null);
     public readonly SyncControllerServiceClient Client;
-    readonly AppDomain controller;
 
     public Hosts()
     {
@@ -45,7 +44,7 @@ public class Hosts : IDisposable
         Cloud.Init();
         Cloud.Start(ConfigurationManager.AppSettings["CloudServiceUrl"]);
         var bin = AppDomain.CurrentDomain.BaseDirectory;
-        controller = AppDomain.CreateDomain("controller", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile });
+        var controller = AppDomain.CreateDomain("controller", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile });
         controller.DoCallBack(SelectCertificate);
         new Thread(() => { try { controller.ExecuteAssembly(Path.Combine(bin, "Syvetix.Sync.Controller.exe"), new[] { "-debug" }); } catch { } }) { IsBackground = true }.Start();
         Client = new ServiceClientFactory<SyncControllerServiceClient>().CreateInstance();
