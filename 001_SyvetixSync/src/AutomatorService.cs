@@ -250,9 +250,14 @@ namespace Syvetix.Sync
                     return false;
                 }
                 bool isItSyncTime = false;
-                // Never null: on failure both of its fields are null, and an automatic profile
-                // then counts as never synced.
+                // Null when the controller request fails, and the profile is then judged not due
+                // on this pass.
                 var lastSync = GetLastSyncTimeLocal(profile);
+                if (lastSync == null)
+                {
+                    trigger = null;
+                    return false;
+                }
                 // True when the latest sync started less than 30 minutes before checkTime. For
                 // example, a last sync at 09:01 and a check at 09:03 give 2 minutes, so the value
                 // is true.
@@ -463,6 +468,7 @@ namespace Syvetix.Sync
             catch (Exception ex)
             {
                 log.Debug("There was a problem in GetLastSyncTimeLocal():", ex);
+                return null;
             }
 
             return result;

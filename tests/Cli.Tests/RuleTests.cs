@@ -3,6 +3,8 @@ using System.IO;
 using System.Reflection;
 using Syvetix.Sync;
 using Syvetix.Sync.ServiceModels.CloudModels;
+using Syvetix.Sync.ServiceModels.ControllerModels;
+using Syvetix.Sync.ServiceStackUtils.Clients;
 using Xunit;
 
 namespace Cli.Tests
@@ -34,14 +36,16 @@ namespace Cli.Tests
 
         internal static bool IsDue(SyncProfileReference reference, DateTime at, out string trigger)
         {
-            return IsDue(new SyncProfile { ProfileID = 0 }, reference, at, out trigger); // profile 0 has no syncs: never synced
+            return IsDue(new SyncProfile { ProfileID = 0 }, reference, at, out trigger, new NoSyncs()); // never synced
         }
 
-        internal static bool IsDue(SyncProfile profile, SyncProfileReference reference, DateTime at, out string trigger)
+        internal static bool IsDue(SyncProfile profile, SyncProfileReference reference, DateTime at, out string trigger, SyncControllerServiceClient controller = null)
         {
+            var service = new AutomatorService();
+            if (controller != null) typeof(AutomatorService).GetField("_controllerService", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(service, controller);
             var args = new object[] { profile, reference, at, null };
             var due = (bool)typeof(AutomatorService).GetMethod("IsSyncProfileDueForSyncing", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(new AutomatorService(), args);
+                .Invoke(service, args);
             trigger = (string)args[3];
             return due;
         }
@@ -78,10 +82,28 @@ namespace Cli.Tests
         }
 
         [Fact]
+        public void AutomaticProfileIsNotDueWhenTheControllerDoesNotAnswer()
+        {
+            string trigger;
+            Assert.False(IsDue(new SyncProfile(), new SyncProfileReference { ScheduleType = "Automatic" }, Monday0907, out trigger, new SyncControllerServiceClient("http://127.0.0.1:1/")));
+        }
+
+        [Fact]
         public void NoReferenceIsNotDue()
         {
             string trigger;
             Assert.False(IsDue(null, Monday0907, out trigger));
+        }
+    }
+
+    /// <summary>A controller whose sync history is empty.</summary>
+    class NoSyncs : SyncControllerServiceClient
+    {
+        public NoSyncs() : base("http://127.0.0.1:1/") { }
+
+        public override TResponse Send<TResponse>(string httpMethod, string relativeOrAbsoluteUrl, object request)
+        {
+            return request is ControllerSyncsInfo ? (TResponse)(object)new ControllerSyncsInfoResponse() : base.Send<TResponse>(httpMethod, relativeOrAbsoluteUrl, request);
         }
     }
 }
