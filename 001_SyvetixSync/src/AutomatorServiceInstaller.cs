@@ -25,8 +25,10 @@ namespace Syvetix.Sync
         {
             // Starts the service by the name just registered, so it runs without waiting for a
             // reboot.
-            ServiceController sc = new ServiceController(serviceInstaller1.ServiceName);
-            sc.Start();
+            using (ServiceController sc = new ServiceController(serviceInstaller1.ServiceName))
+            {
+                sc.Start();
+            }
         }
 
         protected override void Dispose(bool disposing)
