@@ -44,7 +44,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter
 		{
 			if (!String.IsNullOrWhiteSpace(this.Password))
 			{
-				byte[] entropy = ASCIIEncoding.ASCII.GetBytes(this.Password);
+				byte[] entropy = Encoding.UTF8.GetBytes(this.Password);
 				byte[] protectedBytes = ProtectedData.Protect(entropy, null, DataProtectionScope.LocalMachine);
 
 				this.Password = Convert.ToBase64String(protectedBytes);
@@ -52,7 +52,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter
 
 			if (!String.IsNullOrWhiteSpace(this.BusinessConnectorProxyPassword))
 			{
-				byte[] entropy = ASCIIEncoding.ASCII.GetBytes(this.BusinessConnectorProxyPassword);
+				byte[] entropy = Encoding.UTF8.GetBytes(this.BusinessConnectorProxyPassword);
 				byte[] protectedBytes = ProtectedData.Protect(entropy, null, DataProtectionScope.LocalMachine);
 
 				this.BusinessConnectorProxyPassword = Convert.ToBase64String(protectedBytes);
@@ -68,7 +68,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter
 					byte[] protectedBytes = Convert.FromBase64String(this.Password);
 					byte[] entropy = ProtectedData.Unprotect(protectedBytes, null, DataProtectionScope.LocalMachine);
 
-					this.Password = ASCIIEncoding.ASCII.GetString(entropy);
+					this.Password = Encoding.UTF8.GetString(entropy);
 				}
             }
             catch
@@ -84,7 +84,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter
 					byte[] protectedBytes = Convert.FromBase64String(this.BusinessConnectorProxyPassword);
 					byte[] entropy = ProtectedData.Unprotect(protectedBytes, null, DataProtectionScope.LocalMachine);
 
-					this.BusinessConnectorProxyPassword = ASCIIEncoding.ASCII.GetString(entropy);
+					this.BusinessConnectorProxyPassword = Encoding.UTF8.GetString(entropy);
 				}
 			}
 			catch
