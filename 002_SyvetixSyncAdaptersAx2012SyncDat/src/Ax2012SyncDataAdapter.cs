@@ -917,6 +917,7 @@ INCLUDE ( 	[ID]) ON [PRIMARY]";
                                             catch (Exception ex)
                                             {
                                                 log.Warn("error : " + ex);
+                                                base.ReportUpSyncError(ex, Smart.Format("Error up-syncing pay record benefit data for employee: {EmployeeID}", newEmployee));
                                             }
 
                                             payRecrd.Benefits = benefits;
@@ -1087,6 +1088,7 @@ INCLUDE ( 	[ID]) ON [PRIMARY]";
                                             catch (Exception ex)
                                             {
                                                 log.Warn("error : " + ex);
+                                                base.ReportUpSyncError(ex, Smart.Format("Error up-syncing pay record tax data for employee: {EmployeeID}", newEmployee));
                                             }
 
                                             payRecrd.Taxes = taxCodes2;
@@ -1648,7 +1650,7 @@ INCLUDE ( 	[ID]) ON [PRIMARY]";
             try
             {
                 var sql = "SELECT * FROM [dbo].[GO_CompanyEvaluationPolicyCriterionTABLE] WHERE CompanyID = @companyID and Partition = @partition";
-                using (SqlSyncDataReader sdr = GetTableReader("[dbo].[GO_CompanyEvaluationPolicyCriterionTABLE]", _axSqlConnection, null, _axCompanyInfo.ToSqlParameterArray()))
+                using (SqlSyncDataReader sdr = GetTableReader("[dbo].[GO_CompanyEvaluationPolicyCriterionTABLE]", _axSqlConnection, sql, _axCompanyInfo.ToSqlParameterArray()))
                 {
                     while (sdr.Read())
                     {
@@ -1961,8 +1963,8 @@ INCLUDE ( 	[ID]) ON [PRIMARY]";
             log.Info("Filling master Classes");
             try
             {
-                var sql = "SELECT DISTINCT [Class] FROM [dbo].[GO_EmployeesTABLE]";
-                using (SqlSyncDataReader sdr = GetTableReader("[dbo].[GO_EmployeesTABLE]", _axSqlConnection, sql, null))
+                var sql = "SELECT DISTINCT [Class] FROM [dbo].[GO_EmployeesTABLE] WHERE CompanyID = @companyID and Partition = @partition";
+                using (SqlSyncDataReader sdr = GetTableReader("[dbo].[GO_EmployeesTABLE]", _axSqlConnection, sql, _axCompanyInfo.ToSqlParameterArray()))
                 {
                     while (sdr.Read())
                     {
@@ -1986,8 +1988,8 @@ INCLUDE ( 	[ID]) ON [PRIMARY]";
             log.Info("Filling master Divisions");
             try
             {
-                var sql = "SELECT DISTINCT [Division] FROM [dbo].[GO_EmployeesTABLE]";
-                using (SqlSyncDataReader sdr = GetTableReader("[dbo].[GO_EmployeesTABLE]", _axSqlConnection, sql, null))
+                var sql = "SELECT DISTINCT [Division] FROM [dbo].[GO_EmployeesTABLE] WHERE CompanyID = @companyID and Partition = @partition";
+                using (SqlSyncDataReader sdr = GetTableReader("[dbo].[GO_EmployeesTABLE]", _axSqlConnection, sql, _axCompanyInfo.ToSqlParameterArray()))
                 {
                     while (sdr.Read())
                     {
