@@ -57,11 +57,19 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                         if (AxRecord.Found)
                         {
                             AxApta.TTSBegin();
-                            AxRecord.Call("ValidTimeStateUpdateMode", 1);
-                            AxRecord.set_Field("VALIDTO", GetValidToDate(change.Active, change.EndDate));
-                            AxRecord.set_Field("VALIDFROM", change.StartDate);
-                            AxRecord.Update();
-                            AxApta.TTSCommit();
+                            try
+                            {
+                                AxRecord.Call("ValidTimeStateUpdateMode", 1);
+                                AxRecord.set_Field("VALIDTO", GetValidToDate(change.Active, change.EndDate));
+                                AxRecord.set_Field("VALIDFROM", change.StartDate);
+                                AxRecord.Update();
+                                AxApta.TTSCommit();
+                            }
+                            catch
+                            {
+                                AxApta.TTSAbort();
+                                throw;
+                            }
                         }
                         else // create new HCMCOVEREDDEPENDENTRELATIONSHIP
                         {

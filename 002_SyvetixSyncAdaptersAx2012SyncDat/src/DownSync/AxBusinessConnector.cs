@@ -53,6 +53,8 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
 
         public void TTSCommit() => Invoke("TTSCommit");
 
+        public void TTSAbort() => Invoke("TTSAbort");
+
         public object CallStaticRecordMethod(string recordName, string methodName)
         {
             Type[] paramTypes = { typeof(string), typeof(string) };
