@@ -47,9 +47,9 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                         record.set_Field("BENEFITTYPEID", datum.BENEFITTYPEID);
                         record.set_Field("DESCRIPTION", datum.BENEFITTYPEID);
                         record.Insert();
-                        datum.RECID = (record.get_Field("RECID") as long?) ?? 0L;
-                        this.BenefitTypes.Add(datum);
                     }
+                    datum.RECID = (record.get_Field("RECID") as long?) ?? 0L;
+                    this.BenefitTypes.Add(datum);
                 }
                 
             }
@@ -172,6 +172,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 if (record.Found)
                 {
                     AxApta.TTSBegin();
+                    try {
                     record.Call("ValidTimeStateUpdateMode", 1);
                     if (coverage.EECost.HasValue) { record.set_Field("DEFAULTDEDUCTIONACCOUNTINGCURRENCYAMT", coverage.EECost); }
                     if (coverage.ERCost.HasValue && defaultBenefitBasis.Equals(ContributionAndDeductionBasis.Fixed)) { record.set_Field("DEFAULTCONTRIBUTIONACCOUNTINGCURRENCYAMT", coverage.ERCost); }
@@ -188,6 +189,10 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                     }
                     record.Update();
                     AxApta.TTSCommit();
+                    } catch {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 } 
                 else 
                 {
