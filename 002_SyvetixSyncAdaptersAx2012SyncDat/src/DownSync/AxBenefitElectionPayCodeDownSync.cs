@@ -28,7 +28,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
 
                             using (AxRecord = AxApta.CreateAxaptaRecord("PAYROLLWORKERPOSITIONEARNINGCODE"))
                             {
-                                AxRecord.ExecuteStmt(string.Format("select forupdate * from %1 where %1.WORKER = {0} and %1.EARNINGCODE = {1} and GETDATE() between %1.VALIDFROM and %1.VALIDTO", workerNumber, payCode));
+                                AxRecord.ExecuteStmt(string.Format("select forupdate * from %1 where %1.WORKER == {0} && %1.EARNINGCODE == {1} && %1.VALIDFROM <= today() && %1.VALIDTO >= today()", workerNumber, payCode));
 
                                 if (AxRecord.Found)
                                 {
