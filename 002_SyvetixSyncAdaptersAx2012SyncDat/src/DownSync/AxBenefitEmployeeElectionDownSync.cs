@@ -14,11 +14,20 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
 
             foreach (EmployeeGroupedChange employeeAndChangesGroup in EmployeeGroupedChanges)
             {
-                var axEmployee = AxEmployees.Single(i => i.PERSONNELNUMBER == employeeAndChangesGroup.EmployeeID);
+                var axEmployee = AxEmployees.SingleOrDefault(i => i.PERSONNELNUMBER == employeeAndChangesGroup.EmployeeID);
+
+                if (axEmployee == null)
+                {
+                    foreach (var change in employeeAndChangesGroup.Changes)
+                    {
+                        Errors.Add(new DownSyncError { ChangeID = change.ChangeID, Error = new DownSyncClassBase<EmployeeBenefitElectionChange>.DownSyncException(string.Format("Employee '{0}' does not exist in AX", employeeAndChangesGroup.EmployeeID), null, 0) });
+                    }
+                    continue;
+                }
                 var changesGrouppedByBenefit = employeeAndChangesGroup.Changes.GroupBy(d => d.CoverageID).Select(d => new
                 {
                     CoverageID = d.Key,
-                    StartDate = d.Max(f => f.StartDate),
+                    StartDate = d.OrderByDescending(f => f.ApprovedTimeUTC).ThenByDescending(f => f.StartDate).First().StartDate,
                     ApprovedTimeUTC = d.Max(f => f.ApprovedTimeUTC),
                 });
 
@@ -69,6 +78,13 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
         {
             var axBenefit = Benefits.First(i => i.GetHROptionCode().Equals(HrOptionCode) && i.IsCurrent());
             long workerEnrolledBenefitID = 0;
+
+            AxBenefitType axBenefitType = BenefitTypes.FirstOrDefault(d => d.BENEFITTYPEID == Election.BenefitType);
+
+            if (axBenefitType == null)
+            {
+                throw new DownSyncClassBase<EmployeeBenefitElectionChange>.DownSyncException(string.Format("Benefit type '{0}' does not exist in AX", Election.BenefitType), null, 0);
+            }
 
             using (AxRecord = AxApta.CreateAxaptaRecord("HCMWORKERENROLLEDBENEFIT"))
             {
@@ -122,18 +138,11 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
 
             using (AxRecord = AxApta.CreateAxaptaRecord("HCMBENEFITPLAN"))
             {
-                AxBenefitType axBenefitType = BenefitTypes.FirstOrDefault(d => d.BENEFITTYPEID == Election.BenefitType);
-
-                if (axBenefitType == null)
-                {
-                    throw new DownSyncClassBase<EmployeeBenefitElectionChange>.DownSyncException(string.Format("Benefit type '{0}' does not exist in AX", Election.BenefitType), null, 0);
-                }
-
                 PayrollImpact benefitPayrollImpact = GetPayrollImpact(Election);
 
                 using (AxaptaRecord axRecord2 = AxApta.CreateAxaptaRecord("HCMBENEFITPLAN"))
                 {
-                    axRecord2.ExecuteStmt(string.Format("select * from %1 where %1.PAYROLLIMPACT == {0} && %1.BENEFITTYPE == {1} && %1.BENEFITPLANID == {2}", benefitPayrollImpact, axBenefitType.RECID, axBenefit.BENEFITPLAN));
+                    axRecord2.ExecuteStmt(string.Format("select * from %1 where %1.PAYROLLIMPACT == {0} && %1.BENEFITTYPE == {1} && %1.BENEFITPLANID == '{2}'", (int)benefitPayrollImpact, axBenefitType.RECID, axBenefit.BENEFITPLAN));
 
                     if (!axRecord2.Found)
                     {
