@@ -42,6 +42,8 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                             Location = lLocation.get_Field("RECID") as long? ?? 0L;
                         }
                     }
+                    if (Location == 0L)
+                        continue;
                     using (var pLocation = AxApta.CreateAxaptaRecord("DIRPARTYLOCATION"))
                     {
                         pLocation.ExecuteStmt("select * from %1 where %1.LOCATION == " + Location);
