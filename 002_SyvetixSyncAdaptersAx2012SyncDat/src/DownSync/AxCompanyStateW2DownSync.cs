@@ -14,7 +14,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                     var stateTaxCode = GetOrUpdateTaxCode(c.State, null);
                     using (var taxCodeDetail = AxRecord = AxApta.CreateAxaptaRecord("PAYROLLTAXCODEDETAIL"))
                     {
-                        AxRecord.ExecuteStmt(string.Format("select forupdate * from %1 where %1.PAYROLLTAXCODE = {0} and GETDATE() between %1.VALIDFROM and %1.VALIDTO", stateTaxCode.RECID));
+                        AxRecord.ExecuteStmt(string.Format("select forupdate * from %1 where %1.PAYROLLTAXCODE == {0} and GETDATE() between %1.VALIDFROM and %1.VALIDTO", stateTaxCode.RECID));
 
                         if (AxRecord.Found)
                         {
@@ -25,6 +25,8 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                         }
                         else
                         {
+                            AxRecord.set_Field("PAYROLLTAXCODE", stateTaxCode.RECID);
+                            AxRecord.set_Field("VALIDFROM", DateTime.Today);
                             AxRecord.set_Field("ACCOUNTNUMBER", c.StateW2ID);
                             AxRecord.Insert();
                         }
