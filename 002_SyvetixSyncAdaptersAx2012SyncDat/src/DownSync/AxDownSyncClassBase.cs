@@ -51,7 +51,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
             get
             {
                 var time = DateTime.UtcNow;
-                return time.AddMilliseconds(DateTime.UtcNow.Millisecond * -1);
+                return time.AddMilliseconds(time.Millisecond * -1);
             }
         }
 
