@@ -105,7 +105,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
 
             using (var lWorkBankAcc = AxApta.CreateAxaptaRecord("HCMWORKERBANKACCOUNT"))
             {
-                lWorkBankAcc.ExecuteStmt(string.Format("select * from %1 where %1.WORKER = {0} && %1.ACCOUNTNUM = '{1}' && %1.REGISTRATIONNUM == '{2}'", Change.Worker, EscapeAxString(Change.AccountNum), EscapeAxString(Change.RegistrationNum)));
+                lWorkBankAcc.ExecuteStmt(string.Format("select * from %1 where %1.WORKER == {0} && %1.ACCOUNTNUM == '{1}' && %1.REGISTRATIONNUM == '{2}'", Change.Worker, EscapeAxString(Change.AccountNum), EscapeAxString(Change.RegistrationNum)));
 
                 if (lWorkBankAcc.Found)
                 {
