@@ -284,7 +284,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                     rec.set_Field("IDENTIFICATIONNUMBER", Change.SSN);
                     rec.set_Field("PERSON", Change.Person);
                     rec.set_Field("MODIFIEDBY", "GO");
-                    rec.set_Field("CREATEDBY", "GS");
+                    rec.set_Field("CREATEDBY", "GO");
 
                     rec.Insert();
 
