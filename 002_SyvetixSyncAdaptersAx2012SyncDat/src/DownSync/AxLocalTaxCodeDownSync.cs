@@ -41,9 +41,17 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                     if (AxRecord.Found)
                     {
                         AxApta.TTSBegin();
-                        AxRecord.set_Field("DESCRIPTION", change.Description);
-                        AxRecord.Update();
-                        AxApta.TTSCommit();
+                        try
+                        {
+                            AxRecord.set_Field("DESCRIPTION", change.Description);
+                            AxRecord.Update();
+                            AxApta.TTSCommit();
+                        }
+                        catch
+                        {
+                            AxApta.TTSAbort();
+                            throw;
+                        }
                     }
                 }
             }
@@ -54,7 +62,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
             using (AxRecord = AxApta.CreateAxaptaRecord("PAYROLLTAXCODEDETAIL"))
             {
                 AxRecord.ExecuteStmt(string.Format(
-                    "select forupdate * from %1 where %1.PAYROLLTAXCODE = {0} and GETDATE() between %1.VALIDFROM and %1.VALIDTO", taxCode.RECID));
+                    "select forupdate * from %1 where %1.PAYROLLTAXCODE == {0} && %1.VALIDFROM <= systemDateGet() && %1.VALIDTO >= systemDateGet()", taxCode.RECID));
 
                 if (AxRecord.Found)
                 {
@@ -65,6 +73,8 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 }
                 else
                 {
+                    AxRecord.set_Field("PAYROLLTAXCODE", taxCode.RECID);
+                    AxRecord.set_Field("VALIDFROM", DateTime.Today);
                     AxRecord.set_Field("RATE", change.LocalTaxRate);
                     AxRecord.Insert();
                 }
