@@ -65,7 +65,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 }
                 else
                 {
-                    AxRecord.ExecuteStmt("select forupdate * from %1 where %1.RECID = " + taxCode.RECID);
+                    AxRecord.ExecuteStmt("select forupdate * from %1 where %1.RECID == " + taxCode.RECID);
 
                     if (AxRecord.Found)
                     {
