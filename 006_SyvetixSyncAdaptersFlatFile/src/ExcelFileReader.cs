@@ -52,7 +52,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
       bool foundExpectedBlank = false;
       foreach (var cell in headerRow.Cells)
       {
-        var header = (cell.StringCellValue ?? "").Trim();
+        var header = (new DataFormatter().FormatCellValue(cell) ?? "").Trim();
 
         if (string.IsNullOrWhiteSpace(header))
         {
@@ -143,7 +143,10 @@ namespace Syvetix.Sync.Adapters.FlatFile
       var ext = Path.GetExtension(filePath);
       if(ext != null && ext.ToLower() == ".xlsx")
       {
-        _workbook = new XSSFWorkbook(_path);
+        using (FileStream file = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+        {
+          _workbook = new XSSFWorkbook(file);
+        }
       }
       else
       {
