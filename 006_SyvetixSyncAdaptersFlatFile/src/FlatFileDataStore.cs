@@ -112,9 +112,17 @@ namespace Syvetix.Sync.Adapters.FlatFile
 
               try
               {
+                if (propertyInfo.PropertyType != typeof(string) && propVal != null)
+                {
+                  Type targetType = Nullable.GetUnderlyingType(propertyInfo.PropertyType) ?? propertyInfo.PropertyType;
+                  propVal = Convert.ChangeType(propVal, targetType);
+                }
                 propertyInfo.SetValue(newObject, propVal);
               }
               catch (ArgumentException) { }
+              catch (FormatException) { }
+              catch (InvalidCastException) { }
+              catch (OverflowException) { }
             }
           }
         }
