@@ -646,9 +646,9 @@ namespace Syvetix.Sync.Adapters.FlatFile
                             DisplayName = StringConverter.ConvertFromHash<string>("Description", line, null, ref conversionException, errorHandler),
                             ShelteredFromFederalTax = StringConverter.ConvertFromHash<bool>("ShelteredFromFederalTax", line, false, ref conversionException, errorHandler),
                             ShelteredFromFica = StringConverter.ConvertFromHash<bool>("ShelteredFromFica", line, false, ref conversionException, errorHandler),
-                            ShelteredFromFuta = StringConverter.ConvertFromHash<bool>("SubjectToFuta", line, false, ref conversionException, errorHandler),
-                            ShelteredFromLocalTax = StringConverter.ConvertFromHash<bool>("SubjectToLocalTax", line, false, ref conversionException, errorHandler),
-                            ShelteredFromStateTax = StringConverter.ConvertFromHash<bool>("SubjectToStateTax", line, false, ref conversionException, errorHandler),
+                            ShelteredFromFuta = StringConverter.ConvertFromHash<bool>("ShelteredFromFuta", line, false, ref conversionException, errorHandler),
+                            ShelteredFromLocalTax = StringConverter.ConvertFromHash<bool>("ShelteredFromLocalTax", line, false, ref conversionException, errorHandler),
+                            ShelteredFromStateTax = StringConverter.ConvertFromHash<bool>("ShelteredFromStateTax", line, false, ref conversionException, errorHandler),
                             TaxShelteredAnnuity = StringConverter.ConvertFromHash<bool>("TaxShelteredAnnuity", line, false, ref conversionException, errorHandler),
                         };
                         deductionCodes.Add(dc);
@@ -679,7 +679,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
                         var codeSubtype = StringConverter.ConvertFromHash<string>("SubType", line, null, ref conversionException, errorHandler);
                         var codeExists = String.IsNullOrWhiteSpace(codeSubtype)
                             ? payrollTaxCodes.Any(tc => tc.TaxCodeID.Equals(taxCodeID, StringComparison.OrdinalIgnoreCase))
-                            : payrollTaxCodes.Any(tc => tc.TaxCodeID.Equals(taxCodeID, StringComparison.OrdinalIgnoreCase) && tc.SubType.Equals(codeSubtype, StringComparison.OrdinalIgnoreCase));
+                            : payrollTaxCodes.Any(tc => tc.TaxCodeID.Equals(taxCodeID, StringComparison.OrdinalIgnoreCase) && String.Equals(tc.SubType, codeSubtype, StringComparison.OrdinalIgnoreCase));
 
                         if (!codeExists && !String.IsNullOrWhiteSpace(taxCodeID))
                         {
@@ -1090,9 +1090,9 @@ namespace Syvetix.Sync.Adapters.FlatFile
                                 DisplayName = StringConverter.ConvertFromHash<string>("CodeDescription", line, null, ref conversionException, errorHandler),
                                 ShelteredFromFederalTax = StringConverter.ConvertFromHash<bool>("ShelteredFromFederalTax", line, false, ref conversionException, errorHandler),
                                 ShelteredFromFica = StringConverter.ConvertFromHash<bool>("ShelteredFromFica", line, false, ref conversionException, errorHandler),
-                                ShelteredFromFuta = StringConverter.ConvertFromHash<bool>("SubjectToFuta", line, false, ref conversionException, errorHandler),
-                                ShelteredFromLocalTax = StringConverter.ConvertFromHash<bool>("SubjectToLocalTax", line, false, ref conversionException, errorHandler),
-                                ShelteredFromStateTax = StringConverter.ConvertFromHash<bool>("SubjectToStateTax", line, false, ref conversionException, errorHandler),
+                                ShelteredFromFuta = StringConverter.ConvertFromHash<bool>("ShelteredFromFuta", line, false, ref conversionException, errorHandler),
+                                ShelteredFromLocalTax = StringConverter.ConvertFromHash<bool>("ShelteredFromLocalTax", line, false, ref conversionException, errorHandler),
+                                ShelteredFromStateTax = StringConverter.ConvertFromHash<bool>("ShelteredFromStateTax", line, false, ref conversionException, errorHandler),
                                 TaxShelteredAnnuity = StringConverter.ConvertFromHash<bool>("TaxShelteredAnnuity", line, false, ref conversionException, errorHandler),
                             };
                             payrollDeductionCodes.Add(dc);
@@ -1321,6 +1321,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
 
                         FillAddresses(ret, employeeHash);
                         FillPayRecords(ret);
+                        FillDeductions(ret);
                         FillStateExemptions(ret);
                         FillSutaInfo(ret);
                         FillCustomFields(ret);
@@ -1602,7 +1603,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
                                 State = StringConverter.ConvertFromHash<string>("State", line, null, ref conversionError, errorHandler),
                                 ReportingDate = StringConverter.ConvertFromHash<DateTime>("ReportingDate", line, new DateTime(1900, 1, 1), ref conversionError, errorHandler),
                             };
-                            sutaInfo.ReportingPeriodBeginDate = StringConverter.ConvertFromHash<DateTime>("ReportingPeriodBeginDate", line, new DateTime(1900, sutaInfo.ReportingDate.AddMonths(-2).Month, 1), ref conversionError, errorHandler);
+                            sutaInfo.ReportingPeriodBeginDate = StringConverter.ConvertFromHash<DateTime>("ReportingPeriodBeginDate", line, new DateTime(sutaInfo.ReportingDate.AddMonths(-2).Year, sutaInfo.ReportingDate.AddMonths(-2).Month, 1), ref conversionError, errorHandler);
                             sutaInfo.QuarterlySutaExcessWages = StringConverter.ConvertFromHash<decimal?>("QuarterlySutaExcessWages", line, null, ref conversionError, errorHandler);
                             sutaInfo.QuarterlySutaWages = StringConverter.ConvertFromHash<decimal?>("QuarterlySutaWages", line, null, ref conversionError, errorHandler);
                             sutaInfo.QuarterlyTaxableWages = StringConverter.ConvertFromHash<decimal?>("QuarterlyTaxableWages", line, null, ref conversionError, errorHandler);
@@ -2057,7 +2058,7 @@ namespace Syvetix.Sync.Adapters.FlatFile
                             save.BatchID = StringConverter.ConvertFromHash<string>("BatchCode", hashLine, null, ref conversionError, errorHandler);
                             save.SequenceNumber = StringConverter.ConvertFromHash<int>("SequenceNumber", hashLine, 0, ref conversionError, errorHandler);
                             save.SSN = StringConverter.ConvertFromHash<string>("EmployeeSSN", hashLine, null, ref conversionError, errorHandler);
-                            var nameString = StringConverter.ConvertFromHash<string>("EmployeeName", hashLine, null, ref conversionError, errorHandler);
+                            var nameString = StringConverter.ConvertFromHash<string>("EmployeeName", hashLine, null, ref conversionError, errorHandler) ?? string.Empty;
 
                             if (nameString.Contains(","))
                             {

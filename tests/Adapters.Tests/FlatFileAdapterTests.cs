@@ -47,6 +47,8 @@ namespace Adapters.Tests
         public void SyncReadsTheFolderThroughTheReaderForItsExtension(string ext, string pattern)
         {
             var dir = MakeFolder(ext);
+            ControllerRun.WriteTable(Path.Combine(dir, "CompanyPayrollDeductions" + ext), "DeductionCodeID,Description,ShelteredFromFuta,SubjectToFuta", "401K,Retirement,true,false");
+            ControllerRun.WriteTable(Path.Combine(dir, "EmployeeDeductions" + ext), "EmployeeID,DeductionCodeID", "E1,401K");
             var run = new ControllerRun(Config(dir, pattern), verbose: true).Sync();
 
             Assert.Equal(3, run.EmployeeCount);
@@ -59,6 +61,8 @@ namespace Adapters.Tests
             Assert.Equal("HQ", ann.Location.LocationID);
             Assert.Equal(1000.00m, ann.PayRecords.Single().TotalEarnings);
             Assert.Null(run.Employees[2].Location);
+            Assert.True(run.Master.PayrollDeductionCodes.Single().ShelteredFromFuta);
+            Assert.Equal("401K", ann.DeductionCodes.Single().DeductionCode.DeductionCodeID);
 
             // the pay record whose earning names an unknown pay code is left out and reported
             Assert.Empty(run.Employees[1].PayRecords);
