@@ -278,6 +278,8 @@ namespace QuaraNo
 
                 X509Store store = new X509Store(StoreName.My, Instance.StoreLocationToUse);
                 store.Open(OpenFlags.ReadOnly);   //opening causes refreshcertificatelist (or something, loads a fresh list from the actual storage)
+                try
+                {
 
                 foreach (X509Certificate2 cert in store.Certificates)
                 {
@@ -307,6 +309,11 @@ namespace QuaraNo
                             error += string.Format("skipped a cert in the store because cert.HasPrivateKey was false, which sounds like a bad certificate install somehow.  It should be true, even if the private key file is gone. thumb:{0}\r\n", cert.Thumbprint);
                         }
                     }
+                }
+                }
+                finally
+                {
+                    store.Close();
                 }
                 //order by thumbprint
                 myCerts = myCerts.OrderBy(r => r.TheCert.Thumbprint).ToList();
