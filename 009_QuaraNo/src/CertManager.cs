@@ -308,6 +308,7 @@ namespace QuaraNo
                         }
                     }
                 }
+                store.Close();
                 //order by thumbprint
                 myCerts = myCerts.OrderBy(r => r.TheCert.Thumbprint).ToList();
                 error += string.Format("found [{0}] certs in store\r\nthumbprints:\r\n{1}", myCerts.Count, string.Join(",", myCerts.Select(r => r.TheCert.Thumbprint+string.Format("({0})",r.ParentCompanyID)) ));
