@@ -165,7 +165,7 @@ namespace Syvetix.Sync.Adapters.Custom.BelneDex.HashDataAdapters.Employees
                 s = "0" + s;
 
             DateTime date;
-            return !DateTime.TryParseExact(s, "MMddyyyyhhmmss", null, System.Globalization.DateTimeStyles.None, out date) ? minDate : date;
+            return !DateTime.TryParseExact(s, "MMddyyyyHHmmss", null, System.Globalization.DateTimeStyles.None, out date) ? minDate : date;
         }
 
         private Gender ConvertGender(string s)
