@@ -78,8 +78,9 @@ namespace Syvetix.Sync
 
 						if (proxy.UseSystemProxy)
 						{
-							// Returned directly, without updating cachedProxy.
-							return WebRequest.GetSystemWebProxy();
+							// Stored in cachedProxy so later calls return the same proxy.
+							cachedProxy = WebRequest.GetSystemWebProxy();
+							return cachedProxy;
 						}
 						else
 						{
@@ -96,6 +97,10 @@ namespace Syvetix.Sync
 								cachedProxy = proxyAddress;
 							}
 						}
+					}
+					else if (proxy != null)
+					{
+						cachedProxy = null;
 					}
 				}
 			}
