@@ -39,6 +39,10 @@ namespace Syvetix.Sync.ServiceStackUtils.Clients
         /// installed.
         /// </summary>
         private readonly string RegKey;
+        /// <summary>
+        /// Set to 1 once the development sandbox validation callback has been added for the process.
+        /// </summary>
+        private static int devSandboxCallbackAdded;
 
         public static CloudServiceEnvironment DefaultEnvironment
         {
@@ -100,7 +104,7 @@ namespace Syvetix.Sync.ServiceStackUtils.Clients
             try
             {
                 //Ignore cert errors only for the development sandbox server...
-                if (GetCloudURI(environment).Contains("devsandbox.example"))
+                if (GetCloudURI(environment).Contains("devsandbox.example") && Interlocked.Exchange(ref devSandboxCallbackAdded, 1) == 0)
                 {
                     System.Net.ServicePointManager.ServerCertificateValidationCallback += (ser, cert, chain, sslerror) =>
                     {
@@ -178,7 +182,7 @@ namespace Syvetix.Sync.ServiceStackUtils.Clients
                 catch (AggregateException ae)
                 {
                     log.Warn("Recieved aggregate exception on request. Attempt number " + (RequestAttempts - cnt), ae);
-                    if (cnt == 0) throw;
+                    if (cnt <= 0) throw;
                     // Each aggregate failure waits one minute before the same request is sent
                     // again.
                     Thread.Sleep(60000);
@@ -188,7 +192,7 @@ namespace Syvetix.Sync.ServiceStackUtils.Clients
                 {
                     // The match is on the message text in lower case. Other service errors, or
                     // running out of attempts, pass straight to the caller.
-                    if (!wse.Message.ToLower().Contains("unauthorized") || cnt == 0) throw;   //If it is a web exception and our message is unauthorized try again
+                    if (!wse.Message.ToLower().Contains("unauthorized") || cnt <= 0) throw;   //If it is a web exception and our message is unauthorized try again
                     log.Debug("Unauthorized exception recieved. Attempting to reauthenticate...", wse);
                     Creds creds = GetConnectionCreds();
 
