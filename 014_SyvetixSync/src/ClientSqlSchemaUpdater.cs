@@ -94,6 +94,8 @@ namespace Syvetix.Sync
           currentLine.AppendLine(lines[lineIndex]);
         checked { ++lineIndex; }
       }
+      if (!string.IsNullOrWhiteSpace(currentLine.ToString()))
+        sqlCollection.Add(currentLine.ToString());
       sqlCollection.Add("DELETE [dbo].[GO_Extras] WHERE [Name] = 'SchemaVersion'");
       sqlCollection.Add(string.Format("INSERT INTO [dbo].[GO_Extras] ([Name], [Value]) VALUES ('SchemaVersion', {0})", schemaVersion));
       using (SqlConnection conn = new SqlConnection(this.ConnectionString))
