@@ -16,6 +16,7 @@ namespace Syvetix.Sync
       int fieldCount = reader.FieldCount;
       T result = Activator.CreateInstance<T>();
 
+      Dictionary<string, PropertyInfo> props;
       lock (MapperPropertyInfoCache)
       {
         if (!MapperPropertyInfoCache.ContainsKey(type))
@@ -28,6 +29,7 @@ namespace Syvetix.Sync
             MapperPropertyInfoCache[type][prop.Name.ToLower()] = prop;
           }
         }
+        props = MapperPropertyInfoCache[type];
       }
 
       for (int i = 0; i < fieldCount; i++)
@@ -35,7 +37,7 @@ namespace Syvetix.Sync
         string columnName = reader.GetName(i);
 
         PropertyInfo prop = null;
-        if (!MapperPropertyInfoCache[type].TryGetValue(columnName, out prop))
+        if (!props.TryGetValue(columnName, out prop))
         {
           continue;
         }
