@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.Common;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.Text;
@@ -23,7 +24,7 @@ namespace Syvetix.Sync
     {
       get
       {
-        return string.Format("Data Source={0};Integrated Security=no;Initial Catalog={1};User Id={2};Password={3};Connection Timeout=10;MultipleActiveResultSets=true;Max Pool Size=1000", this.SqlServer, this.DatabaseName, this.UserName, this.Password);
+        return BuildConnectionString(10);
       }
     }
 
@@ -31,8 +32,20 @@ namespace Syvetix.Sync
     {
       get
       {
-        return string.Format("Data Source={0};Integrated Security=no;Initial Catalog={1};User Id={2};Password={3};Connection Timeout=5;MultipleActiveResultSets=true;Max Pool Size=1000", this.SqlServer, this.DatabaseName, this.UserName, this.Password);
+        return BuildConnectionString(5);
       }
+    }
+
+    private string BuildConnectionString(int timeout)
+    {
+      var builder = new StringBuilder();
+      DbConnectionStringBuilder.AppendKeyValuePair(builder, "Data Source", this.SqlServer);
+      builder.Append(";Integrated Security=no");
+      DbConnectionStringBuilder.AppendKeyValuePair(builder, "Initial Catalog", this.DatabaseName);
+      DbConnectionStringBuilder.AppendKeyValuePair(builder, "User Id", this.UserName);
+      DbConnectionStringBuilder.AppendKeyValuePair(builder, "Password", this.Password);
+      builder.AppendFormat(";Connection Timeout={0};MultipleActiveResultSets=true;Max Pool Size=1000", timeout);
+      return builder.ToString();
     }
 
     #region IPasswordedConfiguration Members
@@ -41,7 +54,7 @@ namespace Syvetix.Sync
     {
       if (!string.IsNullOrWhiteSpace(Password))
       {
-        var cipherBytes = System.Security.Cryptography.ProtectedData.Protect(System.Text.Encoding.ASCII.GetBytes(Password), null, DataProtectionScope.LocalMachine);
+        var cipherBytes = System.Security.Cryptography.ProtectedData.Protect(System.Text.Encoding.UTF8.GetBytes(Password), null, DataProtectionScope.LocalMachine);
         Password = Convert.ToBase64String(cipherBytes);
       }
     }
@@ -53,7 +66,7 @@ namespace Syvetix.Sync
         if (!string.IsNullOrWhiteSpace(Password))
         {
           var plainBytes = System.Security.Cryptography.ProtectedData.Unprotect(Convert.FromBase64String(Password), null, DataProtectionScope.LocalMachine);
-          Password = System.Text.Encoding.ASCII.GetString(plainBytes);
+          Password = System.Text.Encoding.UTF8.GetString(plainBytes);
         }
       }
       catch
