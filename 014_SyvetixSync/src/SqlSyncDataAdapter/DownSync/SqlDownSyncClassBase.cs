@@ -20,6 +20,10 @@ namespace Syvetix.Sync.SqlSyncDataAdapter.DownSync
             {
                 if (_con != null) { 
                     //check if its open  
+                    if (_con.State == ConnectionState.Broken)
+                    {
+                        _con.Close();
+                    }
                     if (_con.State == ConnectionState.Closed)
                     {
                         _con.Open();
@@ -75,7 +79,7 @@ new { sprocname = SProcName });
                         if (sprocParameters.Contains("@" + prop.Name))
                         {
                             var value = prop.GetValue(change);
-                            var mapValue = DBMappings.Where(m =>m.Key.GetType().Name == prop.Name).Where(r => r.Key.DBValue<object>().ToString() == value.ToString()).Select(r => r.Value).FirstOrDefault();
+                            var mapValue = DBMappings.Where(m =>m.Key.GetType().Name == prop.Name).Where(r => value != null && r.Key.DBValue<object>().ToString() == value.ToString()).Select(r => r.Value).FirstOrDefault();
                             if (mapValue != null)
                             {
                                 value = mapValue;
