@@ -123,7 +123,7 @@ namespace Syvetix.Sync
 												var contact = new EmployeeRelation();
 												contact.Active = true;
 												contact.Comments = string.Empty;
-												var phoneStr = sdrConts.GetString("WorkPhone");
+												var phoneStr = sdrConts.GetString("WorkPhone") ?? "";
 												contact.ContactInformation = new ContactInformation
 												{
 													Address1 = sdrConts.GetString("AddressOne"),
@@ -134,7 +134,7 @@ namespace Syvetix.Sync
 													State = sdrConts.GetString("State")
 												};
 
-												var names = (sdrConts.GetString("ContactName")).Split(' ');
+												var names = (sdrConts.GetString("ContactName") ?? "").Split(' ');
 												contact.FirstName = names.Length >= 1 ? names[0] : string.Empty;
 												contact.Gender = Schema.Enums.Gender.Unknown;
 												contact.IsSmoker = false;
@@ -172,7 +172,7 @@ namespace Syvetix.Sync
 												contact.Active = true;
 												contact.BirthDate = sdrDeps.GetDateTimeNullable("BirthDate");
 												contact.Comments = sdrDeps.GetString("Comments");
-												var phoneStr = sdrDeps.GetString("WorkPhone");
+												var phoneStr = sdrDeps.GetString("WorkPhone") ?? "";
 												contact.ContactInformation = new ContactInformation
 												{
 													Address1 = sdrDeps.GetString("AddressOne"),
@@ -537,7 +537,7 @@ namespace Syvetix.Sync
 														{
 															var score = new EmployeeEvaluationCriteriaScore();
 															score.Criteria = sds.EvaluationPolicies.Where(i => i.EvaluationPolicyID == policyID)
-																.FirstOrDefault().Criteria.Where(i => i.Title == sdrScore.GetString("Criteria")).FirstOrDefault();
+																.FirstOrDefault()?.Criteria.Where(i => i.Title == sdrScore.GetString("Criteria")).FirstOrDefault();
 
 															//Note: these should never be NULL, because the EmployeeEvaluationScore.JSON file expects them to not be null. UpSync will break if they are null.
 															score.EmployeeFeedback = string.Empty;
@@ -769,6 +769,7 @@ namespace Syvetix.Sync
 												catch (Exception ex)
 												{
 													log.Warn("error : ", ex);
+													ReportUpSyncError(ex, Smart.Format("Error up-syncing pay record benefit data for employee: {EmployeeID}", emp), "");
 												}
 												record.Benefits = benefitDetails;
 												record.TotalBenefits = benefitDetails.Sum(i => i.BenefitAmount);
@@ -804,6 +805,7 @@ namespace Syvetix.Sync
 												catch (Exception ex)
 												{
 													log.Warn("error : ", ex);
+													ReportUpSyncError(ex, Smart.Format("Error up-syncing pay record deduction data for employee: {EmployeeID}", emp), "");
 												}
 												record.Deductions = dedDetails;
 												record.TotalDeductions = dedDetails.Sum(i => i.DeductionAmount);
@@ -1240,6 +1242,7 @@ namespace Syvetix.Sync
 					{
 						log.Debug("Error filling up an employee object. I'll just return what I have and continue...", ex2);
 						ReportUpSyncError(ex2, Smart.Format("Error up-syncing data for employee: {EmployeeID}", emp), "");
+						if (emp == null) continue;
 					} //There was a problem filling up an employee object. I'll just return what I have and continue...
 
 					log.Debug("EXITING: " + MethodBase.GetCurrentMethod().Name);
