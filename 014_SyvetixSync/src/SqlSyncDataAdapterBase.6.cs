@@ -52,6 +52,8 @@ namespace Syvetix.Sync
 			var _oldModules = this.ActiveModules;
 			this.ActiveModules = new string[] { "efp", "emp-timeoff", "emp-profile", "emp-w4", "emp-i9",
 				"emp-dda", "emp-evl", "emp-bft" };
+			try
+			{
 
 			var truncateChkTables = new SyncObject[0];
 			var allObjects = this.GetObjectsToSyncUp();
@@ -85,7 +87,11 @@ namespace Syvetix.Sync
 				}
 			}
 
-			this.ActiveModules = _oldModules;
+			}
+			finally
+			{
+				this.ActiveModules = _oldModules;
+			}
 		}
 
 		public override Guid GetSyncKey()
