@@ -39,13 +39,13 @@ namespace Syvetix.Sync
                     StringBuilder sb = new StringBuilder();
                     sb.Append(String.Format("[{0}]", this.ColumnName));
                     sb.Append(String.Format(" {0}", this.DataType));
-                    if (this.MaxLength != 0 && this.MaxLength < 8000)
+                    if (this.MaxLength != 0 && this.MaxLength <= 8000)
                     {
                         sb.Append(String.Format("({0})", this.MaxLength == -1 ? "MAX" : this.MaxLength.ToString()));
                     }
                     else if (this.NumPrecision > 0)
                     {
-                        if (!this.DataType.ToUpper().Contains("INT") && this.DataType.ToUpper() != "MONEY" && this.DataType.ToUpper() != "TEXT")
+                        if (!this.DataType.ToUpper().Contains("INT") && this.DataType.ToUpper() != "MONEY" && this.DataType.ToUpper() != "SMALLMONEY" && this.DataType.ToUpper() != "REAL" && this.DataType.ToUpper() != "TEXT")
                         {
                             sb.Append(String.Format("({0}", this.NumPrecision));
                             if (this.NumScale > 0)
@@ -97,7 +97,7 @@ namespace Syvetix.Sync
 	                                THEN CAST(1 as bit)
 	                                ELSE CAST(0 as bit)
 	                                END AS [Nullable]
-                                 FROM INFORMATION_SCHEMA.COLUMNS WHERE [TABLE_NAME] = @TableName", this.sqlCon))
+                                 FROM INFORMATION_SCHEMA.COLUMNS WHERE [TABLE_NAME] = @TableName AND [TABLE_SCHEMA] = 'dbo' ORDER BY [ORDINAL_POSITION]", this.sqlCon))
             {
                 cmd.Parameters.AddWithValue("@TableName", this.subject.Name);
                 using (GSSqlDataReader2 reader = (GSSqlDataReader2)cmd.ExecuteReader())
@@ -145,7 +145,7 @@ namespace Syvetix.Sync
                                                        {1});", this.subject.TempTableName, columnDefinitions.ToString());
 
             // make sure we add an index to allow fast joins with the checksum table.
-            String checksumIndex = String.Format("CREATE INDEX [{0}Index] ON [{0}] ({1});", this.subject.TempTableName, String.Join(",", this.subject.Keys));
+            String checksumIndex = this.subject.Keys.Length > 0 ? String.Format("CREATE INDEX [{0}Index] ON [{0}] ({1});", this.subject.TempTableName, String.Join(",", this.subject.Keys)) : String.Empty;
 
             return String.Format("{0} {1}", sqlCreateTable, checksumIndex);
         }
