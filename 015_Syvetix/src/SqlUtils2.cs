@@ -7,6 +7,7 @@ namespace Syvetix {
 
     public class SqlUtils2 {
         private static Dictionary<Type, object> defaultParameterValues;
+        private static readonly object defaultParameterValuesLock = new object();
 
         public static DateTime DateMinValue { get { return new DateTime(1900, 1, 1); } }
 
@@ -484,6 +485,7 @@ END
 
         protected static Dictionary<Type, object> DefaultParameterValues {
             get {
+                lock (SqlUtils2.defaultParameterValuesLock) {
                 if (SqlUtils2.defaultParameterValues == null) {
                     SqlUtils2.defaultParameterValues = new Dictionary<Type, object>();
                     SqlUtils2.defaultParameterValues.Add(typeof(int), 0);
@@ -496,6 +498,7 @@ END
                     SqlUtils2.defaultParameterValues.Add(typeof(char), ' ');
                     SqlUtils2.defaultParameterValues.Add(typeof(Guid), Guid.Empty);
                     SqlUtils2.defaultParameterValues.Add(typeof(byte), (byte)0);
+                }
                 }
                 return SqlUtils2.defaultParameterValues;
             }
@@ -601,7 +604,7 @@ END
                 if (this.currentRow == null) {
                     throw new Exception("The GSSqlDataReader2 did not retrieve a row of data on the last Read().  Either you have not called Read() or there are no more rows of data available.");
                 }
-                if (index >= this.dataReader.FieldCount || index < -1) {
+                if (index >= this.dataReader.FieldCount || index < 0) {
                     throw new Exception(string.Format("The index '{0}' does not exist in the GSSqlDataReader2.", index));
                 }
                 object value = this.dataReader.GetValue(index);
