@@ -72,6 +72,7 @@ namespace Syvetix.Sync.Controller.Services.Base
             if (SessionInfo.CloudClient[pcid] != null)
             {
                 SessionInfo.CloudClient[pcid].Dispose();
+                SessionInfo.CloudClient[pcid] = null;
             }
             SessionInfo.CloudClient[pcid] = GetCloudServiceClient(pcid);
         }
@@ -87,6 +88,7 @@ namespace Syvetix.Sync.Controller.Services.Base
             catch (Exception err)
             {
                 log.Error("Problem initializing PCID on cloud service.", err);
+                cloudClient.Dispose();
                 throw;
             }
             return cloudClient;
