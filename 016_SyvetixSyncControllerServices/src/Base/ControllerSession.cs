@@ -43,6 +43,8 @@ namespace Syvetix.Sync.Controller.Services.Base
             }
             set
             {
+                if (ParentCompaniesAvailable == null) ParentCompaniesAvailable = new Dictionary<int, string>();
+
                 if (ParentCompaniesAvailable.ContainsKey(value))
                 {
                     parentCompanySelected = value;
