@@ -21,6 +21,47 @@ namespace Syvetix.Sync.Controller.Services
         private static readonly ILog Log = LogManager.GetLogger(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType);
 
         /// <summary>
+        /// Binds only the types a sync configuration is built from.
+        /// </summary>
+        private class ConfigTypeBinder : Newtonsoft.Json.Serialization.DefaultSerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                var type = base.BindToType(assemblyName, typeName);
+                if (!IsAllowedConfigType(type))
+                {
+                    throw new JsonSerializationException("Type not permitted in configuration: " + typeName);
+                }
+                return type;
+            }
+        }
+
+        private static bool IsAllowedConfigType(Type type)
+        {
+            if (type.IsArray)
+            {
+                return IsAllowedConfigType(type.GetElementType());
+            }
+            if (type.IsGenericType)
+            {
+                var definition = type.GetGenericTypeDefinition();
+                if (definition != typeof(Nullable<>) && definition.Namespace != "System.Collections.Generic" && !IsSyvetixType(definition))
+                {
+                    return false;
+                }
+                return type.GetGenericArguments().All(IsAllowedConfigType);
+            }
+            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(object) || type == typeof(decimal)
+                || type == typeof(DateTime) || type == typeof(DateTimeOffset) || type == typeof(Guid) || type == typeof(TimeSpan)
+                || IsSyvetixType(type);
+        }
+
+        private static bool IsSyvetixType(Type type)
+        {
+            return type.Namespace != null && type.Namespace.StartsWith("Syvetix.Sync", StringComparison.Ordinal);
+        }
+
+        /// <summary>
         /// End point for setting up the profiles of a company.
         /// </summary>
         [Route("/api/companysetup")]
@@ -83,6 +124,7 @@ namespace Syvetix.Sync.Controller.Services
                         PreserveReferencesHandling = PreserveReferencesHandling.Objects,
                         TypeNameHandling = TypeNameHandling.Objects,
                         TypeNameAssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple,
+                        Binder = new ConfigTypeBinder(),
                         MetadataPropertyHandling = MetadataPropertyHandling.ReadAhead
 
                     };
