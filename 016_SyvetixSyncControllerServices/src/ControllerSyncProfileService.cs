@@ -36,8 +36,8 @@ namespace Syvetix.Sync.Controller.Services
             }
             catch (Exception e)
             {
-                Log.Debug("POST: ControllerSyncProfile: ERROR:", e);
-                return new ControllerSyncProfile();
+                Log.Error("POST: ControllerSyncProfile: ERROR:", e);
+                return new ControllerSyncProfileResponse { ErrorMessage = e.Message };
             }
         }
 
