@@ -1,13 +1,18 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Syvetix.Sync.ServiceModels.CloudModels;
 using Syvetix.Sync.ServiceModels.ControllerModels;
 using ServiceStack.ServiceInterface;
+using log4net;
 
 namespace Syvetix.Sync.Controller.Services
 {
 	public class ControllerSyncsGridInfoService : Base.ControllerService
 	{
+		private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+
 		[Authenticate]
 		public object Get(ControllerSyncsGridInfo request)
 		{
@@ -31,7 +36,11 @@ namespace Syvetix.Sync.Controller.Services
 				    s.EndTime = s.EndTime?.ToLocalTime();
 			    });
 		    }
-		    catch {}
+		    catch (Exception ex)
+		    {
+			    log.Error("Failed to get syncs grid info from the cloud.", ex);
+			    throw;
+		    }
 
 			return new ControllerSyncsGridInfoResponse { Syncs = syncs };
 		}
