@@ -191,6 +191,7 @@ namespace Syvetix.Sync.Controller.Services
                         changeErrors.Add(new DownSyncErrorDetail
                         {
                             ChangeID = change.ChangeID,
+                            CompanyID = request.TheirCompanyID,
                             ChangeTable = change.ChangeTable,
                             ErrorMessage = ex.Message,
                             Exception = ex.ToString(),
