@@ -44,16 +44,21 @@ namespace Syvetix.Sync.Controller.Services
             {
                 if (parentCompanyID == 0) return null;
 
-                if (_syncCloudClient == null)
+                lock (syncCloudClientLock)
                 {
-                    _syncCloudClient = GetCloudClientForPCID(parentCompanyID, true);
-                }
+                    if (_syncCloudClient == null)
+                    {
+                        _syncCloudClient = GetCloudClientForPCID(parentCompanyID, true);
+                    }
 
-                return _syncCloudClient;
+                    return _syncCloudClient;
+                }
             }
         }
 
         private CloudServiceClient _syncCloudClient;
+
+        private readonly object syncCloudClientLock = new object();
 
         /// <summary>
         /// Performs a sync.
@@ -286,6 +291,14 @@ namespace Syvetix.Sync.Controller.Services
 
                 return response;
             }
+            finally
+            {
+                lock (syncCloudClientLock)
+                {
+                    if (_syncCloudClient != null) _syncCloudClient.Dispose();
+                    _syncCloudClient = null;
+                }
+            }
         }
 
         /// <summary>
@@ -358,6 +371,9 @@ namespace Syvetix.Sync.Controller.Services
                             throw new Exception("Failed uploading a data set. Server-side should have more details.");
                     }
 
+                    if (failedSync)
+                        return;
+
                     log.InfoFormat("ProfileID " + request.Profile.ProfileID + ": Finished uploading segment ID {0}", response.SegmentID);
                     break;
                 }
@@ -383,8 +399,11 @@ namespace Syvetix.Sync.Controller.Services
                     else
                     {
                         Thread.Sleep(TimeSpan.FromMinutes(5));
-                        if (_syncCloudClient != null) _syncCloudClient.Dispose();
-                        _syncCloudClient = null;
+                        lock (syncCloudClientLock)
+                        {
+                            if (_syncCloudClient != null) _syncCloudClient.Dispose();
+                            _syncCloudClient = null;
+                        }
                     }
                     if (failedSync)
                         return;
@@ -436,6 +455,7 @@ namespace Syvetix.Sync.Controller.Services
             }
 
 
+            lock (syncCloudClientLock)
             syncCloudClient.Post(new SyncErrors()
             {
                 ErrorMessage = ex.Message,
@@ -457,6 +477,7 @@ namespace Syvetix.Sync.Controller.Services
         {
             try
             {
+                lock (syncCloudClientLock)
                 syncCloudClient.Post<SyncProgressResponse>(new SyncProgress()
                 {
                     LogMessage = message,
@@ -471,6 +492,7 @@ namespace Syvetix.Sync.Controller.Services
 
         private void adapter_LogVerbose(string message)
         {
+            lock (syncCloudClientLock)
             syncCloudClient.Post(new VerboseLog()
             {
                 LogMessage = message,
