@@ -102,8 +102,11 @@ namespace Syvetix.Sync.Controller.Services
 
 			}
 			catch { }
+			finally
+			{
+				CloudProxyUtil.TestProxyMode = false;
+			}
 
-			CloudProxyUtil.TestProxyMode = false;
 			return false;
 		}
 	}
