@@ -78,8 +78,10 @@ namespace Syvetix.Sync.Controller
         {
             // This lookup works only because the installed name matches the ServiceName set in
             // SyncControllerService.
-            ServiceController sc = new ServiceController(this.serviceInstaller1.ServiceName);
-            sc.Start();
+            using (ServiceController sc = new ServiceController(this.serviceInstaller1.ServiceName))
+            {
+                sc.Start();
+            }
         }
 
         protected override void Dispose(bool disposing)
