@@ -34,7 +34,7 @@ namespace Syvetix.Sync
                             var moduleList = activeModulesResponse.Modules;
                             
                             var sda = sqlMemberSetup.GetAdapter();
-                            sda.Init(sqlMemberSetup, moduleList);
+                            sda?.Init(sqlMemberSetup, moduleList);
                             
                             sda?.GenerateNewSyncKey();
                         }
