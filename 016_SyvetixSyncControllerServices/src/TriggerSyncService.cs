@@ -29,6 +29,9 @@ namespace Syvetix.Sync.Controller.Services
                 request.Profile = profile.Profile;
             }
 
+            if (request.Profile == null)
+                return new TriggerSyncResponse { ErrorMessage = "Sync profile not found." };
+
             log.InfoFormat("Sync Requested: {{ Profile ID: {0}, Source: \"{1}\", Company: \"{2}\", WorkspaceID: {3} }}", request.Profile.ProfileID, request.Profile.SourceCompanyID, request.Profile.WorkspaceCompanyID, request.Profile.WorkspaceID);
 
             var parentCompanyResponse = 0;
@@ -113,7 +116,7 @@ namespace Syvetix.Sync.Controller.Services
                 log.Error("Sync failure for profile id: " + request.ProfileID, ex);
                 if(SyncID > 0)
                 {
-                    this.GetCloudClientForPCID(0, false).Post(new SyncErrors
+                    using (CloudServiceClient errorClient = this.GetCloudClientForPCID(0, false)) errorClient.Post(new SyncErrors
                     {
                         ErrorMessage = ex.Message,
                         ErrorType = "Controller",

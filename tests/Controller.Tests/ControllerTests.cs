@@ -280,6 +280,7 @@ public class ControllerTests : IClassFixture<Hosts>
             id = cloud.Put(new InitializeSync { Profile = profile, TriggerType = "Manual" }).SyncID;
 
         Assert.Equal("Data source is already being synced.", client.Post(new TriggerSync { ProfileID = profile.ProfileID }).ErrorMessage);
+        Assert.Equal("Sync profile not found.", client.Post(new TriggerSync { ProfileID = 0 }).ErrorMessage);
         client.Post(new CancelSync { SyncID = id });
         Assert.Equal(SyncStatuses.Cancelled, client.Get(new ControllerSyncInfo { SyncID = id }).Info.SyncStatus);
         Assert.Equal(500, StatusOf(() => client.Post(new CancelSync { SyncID = -1 })));
