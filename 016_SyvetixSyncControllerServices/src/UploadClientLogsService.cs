@@ -39,6 +39,7 @@ namespace Syvetix.Sync.Controller.Services
                     }
                     catch (Exception ex)
                     {
+                        success = false;
                         log.Warn("Unable to upload log file: " + file, ex);
                     }
                     
