@@ -41,6 +41,8 @@ namespace Syvetix.Sync.Controller.Services
                 Stopwatch SupportUploadTimer = new Stopwatch();
                 SupportUploadTimer.Start();
 
+                try
+                {
                 foreach (var file in adapter.DumpDataAndGetFilePathsForUpload(configToUse))
                 {
                     SupportFileUploaderCompressed supportSender = new SupportFileUploaderCompressed(CloudClient, file, response.Profile.SourceCompanyID);
@@ -51,7 +53,11 @@ namespace Syvetix.Sync.Controller.Services
                 }
 
                 uploaders.ForEach(u => u.WaitForTransmit(300));
-                temporaryFilesToRemove.ForEach(f => File.Delete(f));
+                }
+                finally
+                {
+                    temporaryFilesToRemove.ForEach(f => File.Delete(f));
+                }
                 if (uploaders.Any(u => !u.UploadSucceeded))
                     success = false;
 
