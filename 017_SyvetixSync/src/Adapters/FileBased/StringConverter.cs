@@ -58,7 +58,13 @@ namespace Syvetix.Sync.Adapters.FileBased
             {
                 if (hash.TryGetValue(key, out val))
                 {
-                    return Convert<T>(val, defaultValue, out error);
+                    var retVal = Convert<T>(val, defaultValue, out error);
+                    if (error != null && errorCallBack != null)
+                    {
+                        //Key, Original Value, TargetType
+                        errorCallBack(key, val, typeof(T), error);
+                    }
+                    return retVal;
                 }
             }
 
@@ -91,7 +97,7 @@ namespace Syvetix.Sync.Adapters.FileBased
                 value = null;
             }
 
-            var retVal = Convert<T>(value as String, defaultValue, out error);
+            var retVal = Convert<T>(value == null ? null : value.ToString(), defaultValue, out error);
             if (error != null && errorCallBack != null)
             {
                 //Key, Original Value, TargetType
