@@ -64,12 +64,29 @@ namespace Syvetix.Sync.ClientTools
     	}
     	else {
     		var dto;
+    		var pending = $rootScope.globals.profileRef.length;
+    		var failed = false;
+    		var finish = function () {
+    			pending--;
+    			if (pending === 0 && !failed) {
+    				flash.success = 'Sync Keys have been generated for all data sources.';
+    				$scope.close();
+    			}
+    		};
     		angular.forEach($rootScope.globals.profileRef, function (profile) {
     			dto = new models.api.GenerateNewSyncKey({ ProfileID: profile.ProfileID });
-    			dto.save();
+    			dto.save().$promise.then(function (response) {
+    				if (response.ErrorMessage) {
+    					failed = true;
+    					$scope.error = response.ErrorMessage;
+    				}
+    				finish();
+    			}, function () {
+    				failed = true;
+    				$scope.error = 'A new Sync Key for ' + profile.SourceCompanyID + ' could not be generated.';
+    				finish();
+    			});
     		});
-    		flash.success = 'Sync Keys have been generated for all data sources.';
-    		$scope.close();
     	}
 	}
 
