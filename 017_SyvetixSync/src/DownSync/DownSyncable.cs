@@ -128,7 +128,7 @@ namespace Syvetix.Sync.DownSync
     public class EmployeeI9Change : DownSyncChange
     {
         public string FormExpirationDate { get; set; }
-        public DateTime FirstName { get; set; }
+        public string FirstName { get; set; }
         public string MiddleInitial { get; set; }
         public string LastName { get; set; }
         public string MaidenName { get; set; }
