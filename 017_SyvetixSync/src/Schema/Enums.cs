@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Syvetix.Sync.DataStructures.Attributes;
 
@@ -22,7 +23,7 @@ namespace Syvetix.Sync.Schema
             foreach (var field in typeof(T).GetFields())
             {
                 var attributes = field.GetCustomAttributes(typeof(DBValueAttribute), false);
-                if (attributes.Length > 0 && ((string)((DBValueAttribute)attributes.First()).DBValue).Equals(value, StringComparison.OrdinalIgnoreCase))
+                if (attributes.Length > 0 && Convert.ToString(((DBValueAttribute)attributes.First()).DBValue, CultureInfo.InvariantCulture).Equals(value, StringComparison.OrdinalIgnoreCase))
                 {
                     return (T)field.GetValue(null);
                 }
