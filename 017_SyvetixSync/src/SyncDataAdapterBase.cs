@@ -198,20 +198,20 @@ namespace Syvetix.Sync
                                 break;
                             case "Department":
                                 //the employees department could be null (?)
-                                if (employee.Department == null) { break; }
+                                if (employee.Department == null) { meetsFiltercondition = false; break; }
                                 meetsFiltercondition = filter.IncludedValues.Any(toMatch => String.Compare(toMatch, employee.Department.DepartmentID, StringComparison.OrdinalIgnoreCase) == 0);
                                 break;
                             case "Division":
                                 //the employees division could be null (?)
-                                if (employee.Division == null) { break; }
+                                if (employee.Division == null) { meetsFiltercondition = false; break; }
                                 meetsFiltercondition = filter.IncludedValues.Any(toMatch => String.Compare(toMatch, employee.Division.DivisionID, StringComparison.OrdinalIgnoreCase) == 0);
                                 break;
                             case "Class":
-                                if (employee.Class == null) { break; }
+                                if (employee.Class == null) { meetsFiltercondition = false; break; }
                                 meetsFiltercondition = filter.IncludedValues.Any(toMatch => String.Compare(toMatch, employee.Class.ClassID, StringComparison.OrdinalIgnoreCase) == 0);
                                 break;
                             case "Location":
-                                if (employee.Location == null) { break; }
+                                if (employee.Location == null) { meetsFiltercondition = false; break; }
                                 meetsFiltercondition = filter.IncludedValues.Any(toMatch => String.Compare(toMatch, employee.Location.LocationID, StringComparison.OrdinalIgnoreCase) == 0);
                                 break;
                             case "Position":
@@ -219,6 +219,7 @@ namespace Syvetix.Sync
                                 {
                                     meetsFiltercondition = filter.IncludedValues.Any(toMatch => String.Compare(toMatch, employee.Position.PositionID, StringComparison.OrdinalIgnoreCase) == 0);
                                 }
+                                else { meetsFiltercondition = false; }
                                 break;
 
                         }

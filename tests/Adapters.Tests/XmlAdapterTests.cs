@@ -71,8 +71,8 @@ namespace Adapters.Tests
             Assert.Equal(new[] { "SALES", "OPS" }, options["Department"]);
 
             var config = new XMLConfiguration { FilePath = path, Filters = new List<SyncConfigurationBase.EmployeeFilter> { new SyncConfigurationBase.EmployeeFilter { FieldName = "Department", IncludedValues = new List<string> { "OPS" } } } };
-            // E3's department (HR) isn't in the file, and an employee without a department passes a department filter
-            Assert.Equal(new[] { "E2", "E3" }, new ControllerRun(config).Sync().Employees.Select(e => e.EmployeeID));
+            // E3's department (HR) isn't in the file, and an employee without a department fails a department filter
+            Assert.Equal(new[] { "E2" }, new ControllerRun(config).Sync().Employees.Select(e => e.EmployeeID));
         }
 
         [Fact]

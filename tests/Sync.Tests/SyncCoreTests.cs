@@ -72,7 +72,7 @@ public class SyncCoreTests
             new SyncConfigurationBase.EmployeeFilter { FieldName = "Class", IncludedValues = new List<string>() }
         };
         Assert.True(adapter.Satisfies(Emp("a1", "sales"), config));
-        Assert.True(adapter.Satisfies(Emp("B2"), config));
+        Assert.False(adapter.Satisfies(Emp("B2"), config));
         Assert.False(adapter.Satisfies(Emp("C3", "SALES"), config));
         Assert.False(adapter.Satisfies(Emp("A1", "HR"), config));
     }
