@@ -34,7 +34,7 @@ namespace Syvetix.Sync
             var localErrors = new DataSetMemberValidationResults()
             {
                 Member = member,
-                ReferenceChain = refChain,
+                ReferenceChain = new Stack<object>(refChain.Reverse()),
                 Errors = new string[] { }
             };
 
