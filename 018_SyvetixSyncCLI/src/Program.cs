@@ -230,6 +230,7 @@ namespace Syvetix.Sync.CLI {
                                 }
                                 syncIDs.Remove(id);
                                 i--;
+                                continue;
                             }
 
                             // A full failure stops following that sync at once, whether or not
