@@ -63,7 +63,7 @@ namespace Syvetix.Sync.Adapters.Xml
         public T GetSDSMasterObject<T>(Expression<Func<T, bool>> expression, ICollection<T> collection)
         {
             var parameter = Expression.Parameter(typeof(T), "x");
-            var xwhatever = Expression.Equal(expression, parameter);
+            var xwhatever = Expression.Invoke(expression, parameter);
             var foundExpression = Expression.Lambda<Func<T, bool>>(xwhatever, parameter);
             T result = collection.Where(foundExpression.Compile()).FirstOrDefault();
 
