@@ -58,7 +58,7 @@ namespace Syvetix.Sync.Adapters.Xml
 
         public void GetSourceDataFromDataSet(SyncDataSet sds, SyncConfigurationBase config)
         {
-            using (var fileStream = new FileStream(((XMLConfiguration)config).FilePath + "\\SyncDataSet.xml", FileMode.Create))
+            using (var fileStream = new FileStream(((XMLConfiguration)config).FilePath, FileMode.Create))
             {
                 byte[] data = Encoding.UTF8.GetBytes(XMLFromDataSet(sds));
                 fileStream.Write(data, 0, data.Length);
