@@ -402,8 +402,8 @@ namespace Syvetix.Sync.Adapters.Xml
                         addBaseElement("Gender", emp.Gender.DBValue<string>(), el);
                         addBaseElement("HireDate", parseForXML(emp.HireDate), el);
                         addBaseElement("HRDataEndDate", parseForXML(emp.HRData != null ? emp.HRData.EndDate : null), el);
-                        addBaseElement("HRDataSeniorityDate", parseForXML(emp.HRData != null ? emp.HRData.SeniorityDate : DateTime.UtcNow), el);
-                        addBaseElement("HRDataStartDate", parseForXML(emp.HRData != null ? emp.HRData.StartDate : DateTime.UtcNow), el);
+                        addBaseElement("HRDataSeniorityDate", parseForXML(emp.HRData != null ? emp.HRData.SeniorityDate : (DateTime?)null), el);
+                        addBaseElement("HRDataStartDate", parseForXML(emp.HRData != null ? emp.HRData.StartDate : (DateTime?)null), el);
                         addBaseElement("LastName", emp.LastName, el);
                         addBaseElement("LocationID", emp.Location != null ? emp.Location.LocationID : string.Empty, el);
                         addBaseElement("MaritalStatus", emp.MaritalStatus, el);
@@ -421,9 +421,10 @@ namespace Syvetix.Sync.Adapters.Xml
                         addBaseElement("WorkHoursPerYear", parseForXML(emp.WorkHoursPerYear), el);
 
                         #region Addresses
-                        if (isNotEmptyOrNull(emp.Addresses))
+                        if (isNotEmptyOrNull(emp.Addresses) || isNotEmptyOrNull(emp.Relations))
                         {
                             XmlElement conInfoList = doc.CreateElement("AddressesList");
+                            if (isNotEmptyOrNull(emp.Addresses))
                             foreach (ContactInformation conInfo in emp.Addresses)
                             {
                                 XmlElement conNode = doc.CreateElement("ContactInformation");
