@@ -83,11 +83,19 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                     if (record.Found)
                     {
                         AxApta.TTSBegin();
-                        record.set_Field("BENEFITPLANID", datum.BENEFITPLANID);
-                        record.set_Field("BENEFITTYPE", benType.RECID);
-                        record.set_Field("PAYROLLIMPACT", payrollImpact);
-                        record.Update();
-                        AxApta.TTSCommit();
+                        try
+                        {
+                            record.set_Field("BENEFITPLANID", datum.BENEFITPLANID);
+                            record.set_Field("BENEFITTYPE", benType.RECID);
+                            record.set_Field("PAYROLLIMPACT", payrollImpact);
+                            record.Update();
+                            AxApta.TTSCommit();
+                        }
+                        catch
+                        {
+                            AxApta.TTSAbort();
+                            throw;
+                        }
                     }
                 }
             }
@@ -149,13 +157,21 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                     if (record.Found)
                     {
                         AxApta.TTSBegin();
-                        record.Call("ValidTimeStateUpdateMode", 1);
-                        record.set_Field("BENEFITPLAN", benPlan.RECID);
-                        record.set_Field("BENEFITOPTION", benOpt.RECID);
-                        record.set_Field("VALIDFROM", coverage.StartDate);
-                        record.set_Field("VALIDTO", coverage.EndDate);
-                        record.Update();
-                        AxApta.TTSCommit();
+                        try
+                        {
+                            record.Call("ValidTimeStateUpdateMode", 1);
+                            record.set_Field("BENEFITPLAN", benPlan.RECID);
+                            record.set_Field("BENEFITOPTION", benOpt.RECID);
+                            record.set_Field("VALIDFROM", coverage.StartDate);
+                            record.set_Field("VALIDTO", coverage.EndDate);
+                            record.Update();
+                            AxApta.TTSCommit();
+                        }
+                        catch
+                        {
+                            AxApta.TTSAbort();
+                            throw;
+                        }
                     }
                 }
             }
@@ -250,19 +266,27 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                     var ldlimitamt = GetLimitAmount(empLimitPeriod, change, true);
                     var climitamt = GetLimitAmount(erLimitPeriod, change);
                     AxApta.TTSBegin();
-                    record.set_Field("DefaultDeductionLimitPeriod", empLimitPeriod);
-                    record.set_Field("DefaultContributionLimitPeriod", erLimitPeriod);
-                    record.set_Field("DefaultDeductionLimitAmountCur", ldlimitamt);
-                    if (contDedBasis.Equals(ContributionAndDeductionBasis.Fixed))
+                    try
                     {
-                        record.set_Field("DefaultContributionLimitAmountCur", climitamt);
+                        record.set_Field("DefaultDeductionLimitPeriod", empLimitPeriod);
+                        record.set_Field("DefaultContributionLimitPeriod", erLimitPeriod);
+                        record.set_Field("DefaultDeductionLimitAmountCur", ldlimitamt);
+                        if (contDedBasis.Equals(ContributionAndDeductionBasis.Fixed))
+                        {
+                            record.set_Field("DefaultContributionLimitAmountCur", climitamt);
+                        }
+                        else if (contDedBasis.Equals(ContributionAndDeductionBasis.Percent))
+                        {
+                            record.set_Field("DefaultContributionLimitAmountCur", change.EmployerMaxMatchPercent);
+                        }
+                        record.Update();
+                        AxApta.TTSCommit();
                     }
-                    else if (contDedBasis.Equals(ContributionAndDeductionBasis.Percent))
+                    catch
                     {
-                        record.set_Field("DefaultContributionLimitAmountCur", change.EmployerMaxMatchPercent);
+                        AxApta.TTSAbort();
+                        throw;
                     }
-                    record.Update();
-                    AxApta.TTSCommit();
                 }
             }
         }

@@ -33,22 +33,38 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                                 if (AxRecord.Found)
                                 {
                                     AxApta.TTSBegin();
-                                    AxRecord.set_Field("FORMULA", payRate);
-                                    AxRecord.Update();
-                                    AxApta.TTSCommit();
+                                    try
+                                    {
+                                        AxRecord.set_Field("FORMULA", payRate);
+                                        AxRecord.Update();
+                                        AxApta.TTSCommit();
+                                    }
+                                    catch
+                                    {
+                                        AxApta.TTSAbort();
+                                        throw;
+                                    }
                                 }
                             }
 
                             using (AxRecord = AxApta.CreateAxaptaRecord("PAYROLLEARNINGCODEDETAIL"))
                             {
-                                AxRecord.ExecuteStmt(string.Format("select forupdate * from %1 where %1.EARNINGCODE = {0} and GETDATE() between %1.VALIDFROM and %1.VALIDTO", payCode));
+                                AxRecord.ExecuteStmt(string.Format("select forupdate * from %1 where %1.EARNINGCODE == {0} && %1.VALIDFROM <= today() && %1.VALIDTO >= today()", payCode));
 
                                 if (AxRecord.Found)
                                 {
                                     AxApta.TTSBegin();
-                                    AxRecord.set_Field("RATEBASIS", rateBasis);
-                                    AxRecord.Update();
-                                    AxApta.TTSCommit();
+                                    try
+                                    {
+                                        AxRecord.set_Field("RATEBASIS", rateBasis);
+                                        AxRecord.Update();
+                                        AxApta.TTSCommit();
+                                    }
+                                    catch
+                                    {
+                                        AxApta.TTSAbort();
+                                        throw;
+                                    }
                                 }
                             }
                         }

@@ -238,11 +238,19 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 if (AxRecord.Found)
                 {
                     AxApta.TTSBegin();
-                    AxRecord.Call("ValidTimeStateUpdateMode", ValidTimeStateUpdate.Correction);
-                    AxRecord.set_Field("VALIDTO", ElectionEndDate);
-                    AxRecord.set_Field("VALIDFROM", ElectionStartDate);
-                    AxRecord.Update();
-                    AxApta.TTSCommit();
+                    try
+                    {
+                        AxRecord.Call("ValidTimeStateUpdateMode", ValidTimeStateUpdate.Correction);
+                        AxRecord.set_Field("VALIDTO", ElectionEndDate);
+                        AxRecord.set_Field("VALIDFROM", ElectionStartDate);
+                        AxRecord.Update();
+                        AxApta.TTSCommit();
+                    }
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
             }
 
@@ -253,14 +261,22 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 if (AxRecord.Found)
                 {
                     AxApta.TTSBegin();
-                    AxRecord.Call("ValidTimeStateUpdateMode", ValidTimeStateUpdate.Correction);
-                    AxRecord.set_Field("LegalEntity", long.Parse(Election.CompanyID.Split('~')[0]));
-                    AxRecord.set_Field("VALIDTO", ElectionEndDate);
-                    AxRecord.set_Field("VALIDFROM", ElectionStartDate);
-                    AxRecord.set_Field("DEDUCTIONAMOUNTCUR", Election.EECost);
-                    AxRecord.set_Field("CONTRIBUTIONAMOUNTCUR", Election.ERCost);
-                    AxRecord.Update();
-                    AxApta.TTSCommit();
+                    try
+                    {
+                        AxRecord.Call("ValidTimeStateUpdateMode", ValidTimeStateUpdate.Correction);
+                        AxRecord.set_Field("LegalEntity", long.Parse(Election.CompanyID.Split('~')[0]));
+                        AxRecord.set_Field("VALIDTO", ElectionEndDate);
+                        AxRecord.set_Field("VALIDFROM", ElectionStartDate);
+                        AxRecord.set_Field("DEDUCTIONAMOUNTCUR", Election.EECost);
+                        AxRecord.set_Field("CONTRIBUTIONAMOUNTCUR", Election.ERCost);
+                        AxRecord.Update();
+                        AxApta.TTSCommit();
+                    }
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
             }
 
@@ -278,16 +294,24 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                     GetContributionAndDeductionLimits(Election, out contributionLimitAmount, out deductionLimitAmount, out contributionPeriod, out deductionPeriod);
 
                     AxApta.TTSBegin();
-                    AxRecord.set_Field("CONTRIBUTIONLIMITAMOUNTCUR", contributionLimitAmount);
-                    AxRecord.set_Field("CONTRIBUTIONLIMITENDDATE", ElectionEndDate);
-                    AxRecord.set_Field("CONTRIBUTIONLIMITPERIOD", contributionPeriod);
-                    AxRecord.set_Field("CONTRIBUTIONLIMITPERIODREMAINING", contributionLimitAmount);
-                    AxRecord.set_Field("DEDUCTIONLIMITAMOUNTCUR", deductionLimitAmount);
-                    AxRecord.set_Field("DEDUCTIONLIMITENDDATE", ElectionEndDate);
-                    AxRecord.set_Field("DEDUCTIONLIMITPERIOD", deductionPeriod);
-                    AxRecord.set_Field("DEDUCTIONLIMITPERIODREMAINING", deductionLimitAmount);
-                    AxRecord.Update();
-                    AxApta.TTSCommit();
+                    try
+                    {
+                        AxRecord.set_Field("CONTRIBUTIONLIMITAMOUNTCUR", contributionLimitAmount);
+                        AxRecord.set_Field("CONTRIBUTIONLIMITENDDATE", ElectionEndDate);
+                        AxRecord.set_Field("CONTRIBUTIONLIMITPERIOD", contributionPeriod);
+                        AxRecord.set_Field("CONTRIBUTIONLIMITPERIODREMAINING", contributionLimitAmount);
+                        AxRecord.set_Field("DEDUCTIONLIMITAMOUNTCUR", deductionLimitAmount);
+                        AxRecord.set_Field("DEDUCTIONLIMITENDDATE", ElectionEndDate);
+                        AxRecord.set_Field("DEDUCTIONLIMITPERIOD", deductionPeriod);
+                        AxRecord.set_Field("DEDUCTIONLIMITPERIODREMAINING", deductionLimitAmount);
+                        AxRecord.Update();
+                        AxApta.TTSCommit();
+                    }
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
             }
         }

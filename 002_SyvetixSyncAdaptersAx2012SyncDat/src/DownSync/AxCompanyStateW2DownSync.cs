@@ -14,14 +14,22 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                     var stateTaxCode = GetOrUpdateTaxCode(c.State, null);
                     using (var taxCodeDetail = AxRecord = AxApta.CreateAxaptaRecord("PAYROLLTAXCODEDETAIL"))
                     {
-                        AxRecord.ExecuteStmt(string.Format("select forupdate * from %1 where %1.PAYROLLTAXCODE == {0} and GETDATE() between %1.VALIDFROM and %1.VALIDTO", stateTaxCode.RECID));
+                        AxRecord.ExecuteStmt(string.Format("select forupdate * from %1 where %1.PAYROLLTAXCODE == {0} && %1.VALIDFROM <= today() && %1.VALIDTO >= today()", stateTaxCode.RECID));
 
                         if (AxRecord.Found)
                         {
                             AxApta.TTSBegin();
-                            AxRecord.set_Field("ACCOUNTNUMBER", c.StateW2ID);
-                            AxRecord.Update();
-                            AxApta.TTSCommit();
+                            try
+                            {
+                                AxRecord.set_Field("ACCOUNTNUMBER", c.StateW2ID);
+                                AxRecord.Update();
+                                AxApta.TTSCommit();
+                            }
+                            catch
+                            {
+                                AxApta.TTSAbort();
+                                throw;
+                            }
                         }
                         else
                         {

@@ -23,15 +23,23 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 {
                     using (var taxCodeDetail = AxRecord = AxApta.CreateAxaptaRecord("PAYROLLTAXCODEDETAIL"))
                     {
-                        AxRecord.ExecuteStmt(string.Format("select forupdate * from %1 where %1.ACCOUNTNUMBER == '{0}' and GETDATE() between %1.VALIDFROM and %1.VALIDTO", EscapeAxString(c.StateSutaID)));
+                        AxRecord.ExecuteStmt(string.Format("select forupdate * from %1 where %1.ACCOUNTNUMBER == '{0}' && %1.VALIDFROM <= today() && %1.VALIDTO >= today()", EscapeAxString(c.StateSutaID)));
 
                         if (AxRecord.Found)
                         {
                             AxApta.TTSBegin();
-                            AxRecord.set_Field("RATE", c.SutaTaxRate ?? decimal.Zero);
-                            AxRecord.set_Field("WAGEBASE", c.SutaWageBase ?? decimal.Zero);
-                            AxRecord.Update();
-                            AxApta.TTSCommit();
+                            try
+                            {
+                                AxRecord.set_Field("RATE", c.SutaTaxRate ?? decimal.Zero);
+                                AxRecord.set_Field("WAGEBASE", c.SutaWageBase ?? decimal.Zero);
+                                AxRecord.Update();
+                                AxApta.TTSCommit();
+                            }
+                            catch
+                            {
+                                AxApta.TTSAbort();
+                                throw;
+                            }
                         }
                     }
                 }

@@ -172,29 +172,37 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 if (postalAdd.Found)
                 {
                     AxApta.TTSBegin();
-                    postalAdd.Call("ValidTimeStateUpdateMode", (int)ValidTimeStateUpdate.CreateNewTimePeriod);
-
-                    postalAdd.set_Field("ADDRESS", Change.Address ?? string.Empty);
-                    postalAdd.set_Field("STREET", Change.Street ?? string.Empty);
-                    postalAdd.set_Field("CITY", Change.City ?? string.Empty);
-                    postalAdd.set_Field("STATE", Change.State ?? string.Empty);
-
-                    //Cannot be null
-                    if (!string.IsNullOrWhiteSpace(Change.County))
+                    try
                     {
-                        postalAdd.set_Field("COUNTY", Change.County);
-                    }
-                    if (!string.IsNullOrWhiteSpace(Change.ZipCode))
-                    {
-                        postalAdd.set_Field("ZIPCODE", Change.ZipCode);
-                    }
-                    if (!string.IsNullOrWhiteSpace(Change.CountryRegionID))
-                    {
-                        postalAdd.set_Field("COUNTRYREGIONID", Change.CountryRegionID);
-                    }
-                    postalAdd.Update();
+                        postalAdd.Call("ValidTimeStateUpdateMode", (int)ValidTimeStateUpdate.CreateNewTimePeriod);
 
-                    AxApta.TTSCommit();
+                        postalAdd.set_Field("ADDRESS", Change.Address ?? string.Empty);
+                        postalAdd.set_Field("STREET", Change.Street ?? string.Empty);
+                        postalAdd.set_Field("CITY", Change.City ?? string.Empty);
+                        postalAdd.set_Field("STATE", Change.State ?? string.Empty);
+
+                        //Cannot be null
+                        if (!string.IsNullOrWhiteSpace(Change.County))
+                        {
+                            postalAdd.set_Field("COUNTY", Change.County);
+                        }
+                        if (!string.IsNullOrWhiteSpace(Change.ZipCode))
+                        {
+                            postalAdd.set_Field("ZIPCODE", Change.ZipCode);
+                        }
+                        if (!string.IsNullOrWhiteSpace(Change.CountryRegionID))
+                        {
+                            postalAdd.set_Field("COUNTRYREGIONID", Change.CountryRegionID);
+                        }
+                        postalAdd.Update();
+
+                        AxApta.TTSCommit();
+                    }
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
                 else
                 {
@@ -228,9 +236,17 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 if (partyLoc.Found)
                 {
                     AxApta.TTSBegin();
-                    partyLoc.set_Field("LOCATION", Change.Location);
-                    partyLoc.Update();
-                    AxApta.TTSCommit();
+                    try
+                    {
+                        partyLoc.set_Field("LOCATION", Change.Location);
+                        partyLoc.Update();
+                        AxApta.TTSCommit();
+                    }
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
             }
         }

@@ -110,12 +110,20 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 if (lWorkBankAcc.Found)
                 {
                     AxApta.TTSBegin();
-                    lWorkBankAcc.set_Field("BANKACCOUNTTYPE", Change.BankAccountType);
-                    lWorkBankAcc.set_Field("NAME", Change.Name);
-                    lWorkBankAcc.set_Field("MODIFIEDDATETIME", AxCurrentDateTimeNoMill);
-                    lWorkBankAcc.set_Field("MODIFIEDBY", "GO");
-                    lWorkBankAcc.Update();
-                    AxApta.TTSCommit();
+                    try
+                    {
+                        lWorkBankAcc.set_Field("BANKACCOUNTTYPE", Change.BankAccountType);
+                        lWorkBankAcc.set_Field("NAME", Change.Name);
+                        lWorkBankAcc.set_Field("MODIFIEDDATETIME", AxCurrentDateTimeNoMill);
+                        lWorkBankAcc.set_Field("MODIFIEDBY", "GO");
+                        lWorkBankAcc.Update();
+                        AxApta.TTSCommit();
+                    }
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
                 else
                 {
@@ -142,13 +150,21 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 if (lPayBankDis.Found)
                 {
                     AxApta.TTSBegin();
-                    lPayBankDis.set_Field("ACCOUNTINGCURRENCYAMOUNT", Change.Dispersement.AccountingCurrencyAmount);
-                    lPayBankDis.set_Field("ISINPRENOTESTATUS", Change.Dispersement.AxIsInPreNoteStatus);
-                    lPayBankDis.set_Field("ISREMAINDER", Change.Dispersement.AxIsRemainder);
-                    lPayBankDis.set_Field("MODIFIEDDATETIME", AxCurrentDateTimeNoMill);
-                    lPayBankDis.set_Field("MODIFIEDBY", "GO");
-                    lPayBankDis.Update();
-                    AxApta.TTSCommit();
+                    try
+                    {
+                        lPayBankDis.set_Field("ACCOUNTINGCURRENCYAMOUNT", Change.Dispersement.AccountingCurrencyAmount);
+                        lPayBankDis.set_Field("ISINPRENOTESTATUS", Change.Dispersement.AxIsInPreNoteStatus);
+                        lPayBankDis.set_Field("ISREMAINDER", Change.Dispersement.AxIsRemainder);
+                        lPayBankDis.set_Field("MODIFIEDDATETIME", AxCurrentDateTimeNoMill);
+                        lPayBankDis.set_Field("MODIFIEDBY", "GO");
+                        lPayBankDis.Update();
+                        AxApta.TTSCommit();
+                    }
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
                 else
                 {
@@ -177,13 +193,29 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                     {
                         lPayBankDis.ExecuteStmt("select * from %1 where %1.WORKERBANKACCOUNT == " + Change.RecID);
                         AxApta.TTSBegin();
-                        lPayBankDis.Delete();
-                        AxApta.TTSCommit();
+                        try
+                        {
+                            lPayBankDis.Delete();
+                            AxApta.TTSCommit();
+                        }
+                        catch
+                        {
+                            AxApta.TTSAbort();
+                            throw;
+                        }
                     }
 
                     AxApta.TTSBegin();
-                    lWorkBankAcc.Delete();
-                    AxApta.TTSCommit();
+                    try
+                    {
+                        lWorkBankAcc.Delete();
+                        AxApta.TTSCommit();
+                    }
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
             }
         }

@@ -43,11 +43,19 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 if (rec.Found)
                 {
                     AxApta.TTSBegin();
-                    rec.set_Field("NAME", Change.Name);
-                    rec.set_Field("MODIFIEDDATETIME", this.AxCurrentDateTimeNoMill);
-                    rec.set_Field("MODIFIEDBY", "GO");
-                    rec.Update();
-                    AxApta.TTSCommit();
+                    try
+                    {
+                        rec.set_Field("NAME", Change.Name);
+                        rec.set_Field("MODIFIEDDATETIME", this.AxCurrentDateTimeNoMill);
+                        rec.set_Field("MODIFIEDBY", "GO");
+                        rec.Update();
+                        AxApta.TTSCommit();
+                    }
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
                 else
                 {
@@ -55,10 +63,18 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                     using (var newPartyRecord = new AxaptaRecord(Convert.ChangeType(newRec, BCLoader.AxaptaRecordType)))
                     {
                         AxApta.TTSBegin();
-                        newPartyRecord.set_Field("MODIFIEDBY", "GO");
-                        newPartyRecord.set_Field("CREATEDBY", "GO");
-                        newPartyRecord.Update();
-                        AxApta.TTSCommit();
+                        try
+                        {
+                            newPartyRecord.set_Field("MODIFIEDBY", "GO");
+                            newPartyRecord.set_Field("CREATEDBY", "GO");
+                            newPartyRecord.Update();
+                            AxApta.TTSCommit();
+                        }
+                        catch
+                        {
+                            AxApta.TTSAbort();
+                            throw;
+                        }
 
                         Change.Person = (newPartyRecord.get_Field("RECID") as long?).GetValueOrDefault();
                     }
@@ -77,11 +93,19 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 if (rec.Found)
                 {
                     AxApta.TTSBegin();
-                    rec.set_Field("LOCATOR", electronicAddress.Locator);
-                    rec.set_Field("LocatorExtension", electronicAddress.LocatorExtension);
-                    rec.set_Field("MODIFIEDBY", "GO");
-                    rec.Update();
-                    AxApta.TTSCommit();
+                    try
+                    {
+                        rec.set_Field("LOCATOR", electronicAddress.Locator);
+                        rec.set_Field("LocatorExtension", electronicAddress.LocatorExtension);
+                        rec.set_Field("MODIFIEDBY", "GO");
+                        rec.Update();
+                        AxApta.TTSCommit();
+                    }
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
                 else
                 {
@@ -112,15 +136,23 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 if (rec.Found)
                 {
                     AxApta.TTSBegin();
-                    rec.Call("ValidTimeStateUpdateMode", 1); // 	enum SysValidTimeStateMode ('Correct'=1)
-                    if (!string.IsNullOrWhiteSpace(Change.MaritalStatus) &&
-                         Enum.TryParse(Change.MaritalStatus, out HcmPersonMaritalStatus maritalStatusAX))
+                    try
                     {
-                        rec.set_Field("MARITALSTATUS", maritalStatusAX);
+                        rec.Call("ValidTimeStateUpdateMode", 1); // 	enum SysValidTimeStateMode ('Correct'=1)
+                        if (!string.IsNullOrWhiteSpace(Change.MaritalStatus) &&
+                             Enum.TryParse(Change.MaritalStatus, out HcmPersonMaritalStatus maritalStatusAX))
+                        {
+                            rec.set_Field("MARITALSTATUS", maritalStatusAX);
+                        }
+                        rec.set_Field("MODIFIEDBY", "GO");
+                        rec.Update();
+                        AxApta.TTSCommit();
                     }
-                    rec.set_Field("MODIFIEDBY", "GO");
-                    rec.Update();
-                    AxApta.TTSCommit();
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
                 else
                 {
@@ -147,16 +179,24 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 if (rec.Found)
                 {
                     AxApta.TTSBegin();
-                    if (!string.IsNullOrWhiteSpace(Change.IsFullTimeStudent))
+                    try
                     {
-                        rec.set_Field("ISFULLTIMESTUDENT", Change.IsFullTimeStudentAX);
+                        if (!string.IsNullOrWhiteSpace(Change.IsFullTimeStudent))
+                        {
+                            rec.set_Field("ISFULLTIMESTUDENT", Change.IsFullTimeStudentAX);
+                        }
+                        rec.set_Field("BIRTHDATE", Change.BirthDate);
+                        rec.set_Field("GENDER", Change.GenderAX);
+                        rec.set_Field("MODIFIEDDATETIME", this.AxCurrentDateTimeNoMill);
+                        rec.set_Field("MODIFIEDBY", "GO");
+                        rec.Update();
+                        AxApta.TTSCommit();
                     }
-                    rec.set_Field("BIRTHDATE", Change.BirthDate);
-                    rec.set_Field("GENDER", Change.GenderAX);
-                    rec.set_Field("MODIFIEDDATETIME", this.AxCurrentDateTimeNoMill);
-                    rec.set_Field("MODIFIEDBY", "GO");
-                    rec.Update();
-                    AxApta.TTSCommit();
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
                 else
                 {
@@ -182,17 +222,25 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 if (rec.Found)
                 {
                     AxApta.TTSBegin();
-                    rec.Call("ValidTimeStateUpdateMode", 1);// enum SysValidTimeStateMode
-                    rec.set_Field("FIRSTNAME", Change.FirstName);
-                    if (!string.IsNullOrWhiteSpace(Change.MiddleName))
+                    try
                     {
-                        rec.set_Field("MIDDLENAME", Change.MiddleName);
+                        rec.Call("ValidTimeStateUpdateMode", 1);// enum SysValidTimeStateMode
+                        rec.set_Field("FIRSTNAME", Change.FirstName);
+                        if (!string.IsNullOrWhiteSpace(Change.MiddleName))
+                        {
+                            rec.set_Field("MIDDLENAME", Change.MiddleName);
+                        }
+                        rec.set_Field("LASTNAME", Change.LastName);
+                        rec.set_Field("MODIFIEDDATETIME", this.AxCurrentDateTimeNoMill);
+                        rec.set_Field("MODIFIEDBY", "GO");
+                        rec.Update();
+                        AxApta.TTSCommit();
                     }
-                    rec.set_Field("LASTNAME", Change.LastName);
-                    rec.set_Field("MODIFIEDDATETIME", this.AxCurrentDateTimeNoMill);
-                    rec.set_Field("MODIFIEDBY", "GO");
-                    rec.Update();
-                    AxApta.TTSCommit();
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
                 else
                 {
@@ -218,9 +266,17 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 if (rec.Found)
                 {
                     AxApta.TTSBegin();
-                    rec.set_Field("NAME", $"{Change.LastName}, {Change.FirstName} {Change.MiddleName ?? string.Empty}");
-                    rec.Update();
-                    AxApta.TTSCommit();
+                    try
+                    {
+                        rec.set_Field("NAME", $"{Change.LastName}, {Change.FirstName} {Change.MiddleName ?? string.Empty}");
+                        rec.Update();
+                        AxApta.TTSCommit();
+                    }
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
             }
         }
@@ -255,11 +311,19 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 if (rec.Found)
                 {
                     AxApta.TTSBegin();
-                    rec.set_Field("IDENTIFICATIONNUMBER", Change.SSN);
-                    rec.set_Field("MODIFIEDDATETIME", this.AxCurrentDateTimeNoMill);
-                    rec.set_Field("MODIFIEDBY", "GO");
-                    rec.Update();
-                    AxApta.TTSCommit();
+                    try
+                    {
+                        rec.set_Field("IDENTIFICATIONNUMBER", Change.SSN);
+                        rec.set_Field("MODIFIEDDATETIME", this.AxCurrentDateTimeNoMill);
+                        rec.set_Field("MODIFIEDBY", "GO");
+                        rec.Update();
+                        AxApta.TTSCommit();
+                    }
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
                 else
                 {
@@ -313,12 +377,20 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 if (rec.Found)
                 {
                     AxApta.TTSBegin();
+                    try
+                    {
 
-                    rec.Call("ValidTimeStateUpdateMode", 1);// enum SysValidTimeStateMode (Correct=1)
-                    rec.set_Field("RELATIONSHIPTYPEID", Change.RelationshipTypeID);
-                    rec.Update();
+                        rec.Call("ValidTimeStateUpdateMode", 1);// enum SysValidTimeStateMode (Correct=1)
+                        rec.set_Field("RELATIONSHIPTYPEID", Change.RelationshipTypeID);
+                        rec.Update();
 
-                    AxApta.TTSCommit();
+                        AxApta.TTSCommit();
+                    }
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
                 else
                 {

@@ -16,14 +16,22 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
 
                     using (AxRecord = AxApta.CreateAxaptaRecord("PAYROLLWORKERTAXCODE"))
                     {
-                        AxRecord.ExecuteStmt(string.Format("select forupdate * from %1 where %1.WORKER == {0} and %1.PAYROLLTAXCODE == {1}",
+                        AxRecord.ExecuteStmt(string.Format("select forupdate * from %1 where %1.WORKER == {0} && %1.PAYROLLTAXCODE == {1}",
                             worker, taxCode.RECID));
 
                         if (AxRecord.Found)
                         {
                             AxApta.TTSBegin();
-                            AxRecord.Update();
-                            AxApta.TTSCommit();
+                            try
+                            {
+                                AxRecord.Update();
+                                AxApta.TTSCommit();
+                            }
+                            catch
+                            {
+                                AxApta.TTSAbort();
+                                throw;
+                            }
                         }
                         else
                         {

@@ -62,14 +62,22 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
             using (AxRecord = AxApta.CreateAxaptaRecord("PAYROLLTAXCODEDETAIL"))
             {
                 AxRecord.ExecuteStmt(string.Format(
-                    "select forupdate * from %1 where %1.PAYROLLTAXCODE == {0} && %1.VALIDFROM <= systemDateGet() && %1.VALIDTO >= systemDateGet()", taxCode.RECID));
+                    "select forupdate * from %1 where %1.PAYROLLTAXCODE == {0} && %1.VALIDFROM <= today() && %1.VALIDTO >= today()", taxCode.RECID));
 
                 if (AxRecord.Found)
                 {
                     AxApta.TTSBegin();
-                    AxRecord.set_Field("RATE", change.LocalTaxRate);
-                    AxRecord.Update();
-                    AxApta.TTSCommit();
+                    try
+                    {
+                        AxRecord.set_Field("RATE", change.LocalTaxRate);
+                        AxRecord.Update();
+                        AxApta.TTSCommit();
+                    }
+                    catch
+                    {
+                        AxApta.TTSAbort();
+                        throw;
+                    }
                 }
                 else
                 {

@@ -70,14 +70,22 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                     if (AxRecord.Found)
                     {
                         AxApta.TTSBegin();
-
-                        if (description != null)
+                        try
                         {
-                            AxRecord.set_Field("DESCRIPTION", description);
-                        }
 
-                        AxRecord.Update();
-                        AxApta.TTSCommit();
+                            if (description != null)
+                            {
+                                AxRecord.set_Field("DESCRIPTION", description);
+                            }
+
+                            AxRecord.Update();
+                            AxApta.TTSCommit();
+                        }
+                        catch
+                        {
+                            AxApta.TTSAbort();
+                            throw;
+                        }
                     }
                 }
 

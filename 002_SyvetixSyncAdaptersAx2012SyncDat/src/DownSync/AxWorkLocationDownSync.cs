@@ -62,10 +62,18 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                         if (axWorkerTitle.Found)
                         {
                             AxApta.TTSBegin();
-                            axWorkerTitle.Call("ValidTimeStateUpdateMode", 1);
-                            axWorkerTitle.set_Field("LOCATION", locationID);
-                            axWorkerTitle.Update();
-                            AxApta.TTSCommit();
+                            try
+                            {
+                                axWorkerTitle.Call("ValidTimeStateUpdateMode", 1);
+                                axWorkerTitle.set_Field("LOCATION", locationID);
+                                axWorkerTitle.Update();
+                                AxApta.TTSCommit();
+                            }
+                            catch
+                            {
+                                AxApta.TTSAbort();
+                                throw;
+                            }
                         }
                         else
                         {
