@@ -34,20 +34,20 @@ namespace Syvetix.Sync.Controller.Services
 
             log.InfoFormat("Sync Requested: {{ Profile ID: {0}, Source: \"{1}\", Company: \"{2}\", WorkspaceID: {3} }}", request.Profile.ProfileID, request.Profile.SourceCompanyID, request.Profile.WorkspaceCompanyID, request.Profile.WorkspaceID);
 
-            var parentCompanyResponse = 0;
+            var parentCompanyID = 0;
             try
             {
-                using (CloudServiceClient grabParentComponay = new ServiceClientFactory<CloudServiceClient>().CreateInstance(useClientLogin: false))
+                using (CloudServiceClient parentCompanyClient = new ServiceClientFactory<CloudServiceClient>().CreateInstance(useClientLogin: false))
                 {
-                    ParentCompanyIDResponse populate = grabParentComponay.Put(new ParentCompanyIDRequest
+                    ParentCompanyIDResponse parentCompanyResponse = parentCompanyClient.Put(new ParentCompanyIDRequest
                     {
                         SyncProfileID = request.Profile.ProfileID
                     });
-                    parentCompanyResponse = populate.ParentCompanyID;
+                    parentCompanyID = parentCompanyResponse.ParentCompanyID;
 
                 }
 
-                using (CloudServiceClient CloudClient = this.GetCloudClientForPCID(parentCompanyResponse, false))
+                using (CloudServiceClient CloudClient = this.GetCloudClientForPCID(parentCompanyID, false))
                 {
                     log.Info("Checking to see if this profile is already syncing...");
 
@@ -66,7 +66,7 @@ namespace Syvetix.Sync.Controller.Services
                     log.Info("Getting active modules from the cloud...");
                     if (CloudClient.Get(new ActiveModules
                     {
-                        ParentCompanyID = parentCompanyResponse
+                        ParentCompanyID = parentCompanyID
                     }).Modules.Length == 0)
                     {
                         log.Info("I have no active modules. Returning.");
