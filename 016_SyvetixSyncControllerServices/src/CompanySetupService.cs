@@ -115,7 +115,7 @@ namespace Syvetix.Sync.Controller.Services
                 //  Update and create matching profiles...
                 foreach (var jsonConfig in request.JsonConfigs)
                 {
-                    var config = jsonConfig.Json;
+                    var json = jsonConfig.Json;
 
                     var profile = new SyncProfile();
 
@@ -129,18 +129,18 @@ namespace Syvetix.Sync.Controller.Services
 
                     };
 
-                    var jsonString = JsonConvert.DeserializeObject<SyncConfigurationBase>(config, serializationSettings);
+                    var configuration = JsonConvert.DeserializeObject<SyncConfigurationBase>(json, serializationSettings);
 
                     // Look for an existing profile with a matching ID and update it, otherwise create a new one
 
                     profile.AuthenticatedContactID = SessionInfo.ContactID.Value;
                     profile.WorkspaceID = request.WorkspaceID;
-                    profile.DisplayName = SmartFormat.Smart.Format("{CompanyName} ({SourceCompanyID})", new { CompanyName = request.CompanyName, SourceCompanyID = jsonString.SourceCompanyID });
+                    profile.DisplayName = SmartFormat.Smart.Format("{CompanyName} ({SourceCompanyID})", new { CompanyName = request.CompanyName, SourceCompanyID = configuration.SourceCompanyID });
                     profile.OriginatingMachineName = Environment.MachineName;
                     profile.WorkspaceCompanyID = request.WorkspaceCompanyID;
                     profile.WorkspaceCompanyName = request.CompanyName;
                     profile.WorkspaceEIN = request.EIN;
-                    profile.SetConfiguration(jsonString);
+                    profile.SetConfiguration(configuration);
 
                     profile.CompanyInfoToSave = new CompanyInfo()
                     {
