@@ -44,16 +44,16 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter
 		{
 			if (!String.IsNullOrWhiteSpace(this.Password))
 			{
-				byte[] entropy = Encoding.UTF8.GetBytes(this.Password);
-				byte[] protectedBytes = ProtectedData.Protect(entropy, null, DataProtectionScope.LocalMachine);
+				byte[] plainBytes = Encoding.UTF8.GetBytes(this.Password);
+				byte[] protectedBytes = ProtectedData.Protect(plainBytes, null, DataProtectionScope.LocalMachine);
 
 				this.Password = Convert.ToBase64String(protectedBytes);
 			}
 
 			if (!String.IsNullOrWhiteSpace(this.BusinessConnectorProxyPassword))
 			{
-				byte[] entropy = Encoding.UTF8.GetBytes(this.BusinessConnectorProxyPassword);
-				byte[] protectedBytes = ProtectedData.Protect(entropy, null, DataProtectionScope.LocalMachine);
+				byte[] plainBytes = Encoding.UTF8.GetBytes(this.BusinessConnectorProxyPassword);
+				byte[] protectedBytes = ProtectedData.Protect(plainBytes, null, DataProtectionScope.LocalMachine);
 
 				this.BusinessConnectorProxyPassword = Convert.ToBase64String(protectedBytes);
 			}
@@ -66,9 +66,9 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter
 				if (!String.IsNullOrWhiteSpace(this.Password))
 				{
 					byte[] protectedBytes = Convert.FromBase64String(this.Password);
-					byte[] entropy = ProtectedData.Unprotect(protectedBytes, null, DataProtectionScope.LocalMachine);
+					byte[] plainBytes = ProtectedData.Unprotect(protectedBytes, null, DataProtectionScope.LocalMachine);
 
-					this.Password = Encoding.UTF8.GetString(entropy);
+					this.Password = Encoding.UTF8.GetString(plainBytes);
 				}
             }
             catch
@@ -82,9 +82,9 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter
 				if (!String.IsNullOrWhiteSpace(this.BusinessConnectorProxyPassword))
 				{
 					byte[] protectedBytes = Convert.FromBase64String(this.BusinessConnectorProxyPassword);
-					byte[] entropy = ProtectedData.Unprotect(protectedBytes, null, DataProtectionScope.LocalMachine);
+					byte[] plainBytes = ProtectedData.Unprotect(protectedBytes, null, DataProtectionScope.LocalMachine);
 
-					this.BusinessConnectorProxyPassword = Encoding.UTF8.GetString(entropy);
+					this.BusinessConnectorProxyPassword = Encoding.UTF8.GetString(plainBytes);
 				}
 			}
 			catch
