@@ -63,8 +63,8 @@ namespace Syvetix.Sync.Adapters.Xml
         public T GetSDSMasterObject<T>(Expression<Func<T, bool>> expression, ICollection<T> collection)
         {
             var parameter = Expression.Parameter(typeof(T), "x");
-            var xwhatever = Expression.Invoke(expression, parameter);
-            var foundExpression = Expression.Lambda<Func<T, bool>>(xwhatever, parameter);
+            var invocation = Expression.Invoke(expression, parameter);
+            var foundExpression = Expression.Lambda<Func<T, bool>>(invocation, parameter);
             T result = collection.Where(foundExpression.Compile()).FirstOrDefault();
 
             if(Validation == ValidationMode.Verbose && result == null)
