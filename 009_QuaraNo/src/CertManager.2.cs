@@ -281,35 +281,35 @@ namespace QuaraNo
                 try
                 {
 
-                foreach (X509Certificate2 cert in store.Certificates)
-                {
-                    if (cert.Issuer.Contains(ZALNOTROTOKENv1))
+                    foreach (X509Certificate2 cert in store.Certificates)
                     {
-                        if (cert.HasPrivateKey)
+                        if (cert.Issuer.Contains(ZALNOTROTOKENv1))
                         {
-                            //hasprivatekey literally reads from our certificate STORE
-                            //it does not actually parse out if the private key is present etc.
-                            //so explicit check for this
+                            if (cert.HasPrivateKey)
+                            {
+                                //hasprivatekey literally reads from our certificate STORE
+                                //it does not actually parse out if the private key is present etc.
+                                //so explicit check for this
                             
-                            bool privateKeyExists = false;
-                            try 
-                            {
-                                cert.PrivateKey.ToString();
-                                privateKeyExists = true;
+                                bool privateKeyExists = false;
+                                try 
+                                {
+                                    cert.PrivateKey.ToString();
+                                    privateKeyExists = true;
 
-                                myCerts.Add(new CompanyInstalledCert(cert));
+                                    myCerts.Add(new CompanyInstalledCert(cert));
+                                }
+                                catch
+                                {
+                                    error += String.Format("Couldn't create CompanyInstalledCert(privateKeyExists:[{0}]), thumbprint: {1}\r\n", privateKeyExists.ToString(), cert.Thumbprint);
+                                }
                             }
-                            catch
+                            else
                             {
-                                error += String.Format("Couldn't create CompanyInstalledCert(privateKeyExists:[{0}]), thumbprint: {1}\r\n", privateKeyExists.ToString(), cert.Thumbprint);
+                                error += string.Format("skipped a cert in the store because cert.HasPrivateKey was false, which sounds like a bad certificate install somehow.  It should be true, even if the private key file is gone. thumb:{0}\r\n", cert.Thumbprint);
                             }
-                        }
-                        else
-                        {
-                            error += string.Format("skipped a cert in the store because cert.HasPrivateKey was false, which sounds like a bad certificate install somehow.  It should be true, even if the private key file is gone. thumb:{0}\r\n", cert.Thumbprint);
                         }
                     }
-                }
                 }
                 finally
                 {

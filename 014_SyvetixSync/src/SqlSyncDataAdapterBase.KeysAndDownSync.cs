@@ -55,37 +55,37 @@ namespace Syvetix.Sync
 			try
 			{
 
-			var truncateChkTables = new SyncObject[0];
-			var allObjects = this.GetObjectsToSyncUp();
-			SyncObjectDependencyGraph graph = new SyncObjectDependencyGraph(allObjects);
-			var employeeObject = allObjects.Single(so => so.Name == "GO_Employees");
-			switch (truncateType)
-			{
-				case TruncateChecksumsOption.Employee: truncateChkTables = allObjects.Where(so => so == employeeObject || graph.AreConnected(employeeObject, so)).ToArray(); ;break;
-				case TruncateChecksumsOption.Master: truncateChkTables = allObjects.Where(so => so != employeeObject && !graph.AreConnected(employeeObject, so)).ToArray(); ;break;
-				case TruncateChecksumsOption.All: truncateChkTables = allObjects; break;
-			}
-
-			using (var conn = new SqlConnection(config.ConnectionString))
-			{
-				conn.Open();
-
-				var sbSql = new StringBuilder();
-
-				foreach (var obj in truncateChkTables)
+				var truncateChkTables = new SyncObject[0];
+				var allObjects = this.GetObjectsToSyncUp();
+				SyncObjectDependencyGraph graph = new SyncObjectDependencyGraph(allObjects);
+				var employeeObject = allObjects.Single(so => so.Name == "GO_Employees");
+				switch (truncateType)
 				{
-					if (obj.SupportsChecksums)
+					case TruncateChecksumsOption.Employee: truncateChkTables = allObjects.Where(so => so == employeeObject || graph.AreConnected(employeeObject, so)).ToArray(); ;break;
+					case TruncateChecksumsOption.Master: truncateChkTables = allObjects.Where(so => so != employeeObject && !graph.AreConnected(employeeObject, so)).ToArray(); ;break;
+					case TruncateChecksumsOption.All: truncateChkTables = allObjects; break;
+				}
+
+				using (var conn = new SqlConnection(config.ConnectionString))
+				{
+					conn.Open();
+
+					var sbSql = new StringBuilder();
+
+					foreach (var obj in truncateChkTables)
 					{
-						var generator = new SyncObjectSqlGenerator(obj, conn, config);
-						sbSql.Append(generator.GetSqlToClearChecksumTable());
+						if (obj.SupportsChecksums)
+						{
+							var generator = new SyncObjectSqlGenerator(obj, conn, config);
+							sbSql.Append(generator.GetSqlToClearChecksumTable());
+						}
+					}
+
+					using (var cmd = new SqlCommand(sbSql.ToString(), conn))
+					{
+						cmd.ExecuteNonQuery();
 					}
 				}
-
-				using (var cmd = new SqlCommand(sbSql.ToString(), conn))
-				{
-					cmd.ExecuteNonQuery();
-				}
-			}
 
 			}
 			finally

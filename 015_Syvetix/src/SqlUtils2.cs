@@ -486,19 +486,19 @@ END
         protected static Dictionary<Type, object> DefaultParameterValues {
             get {
                 lock (SqlUtils2.defaultParameterValuesLock) {
-                if (SqlUtils2.defaultParameterValues == null) {
-                    SqlUtils2.defaultParameterValues = new Dictionary<Type, object>();
-                    SqlUtils2.defaultParameterValues.Add(typeof(int), 0);
-                    SqlUtils2.defaultParameterValues.Add(typeof(short), (short)0);
-                    SqlUtils2.defaultParameterValues.Add(typeof(long), 0L);
-                    SqlUtils2.defaultParameterValues.Add(typeof(DateTime), DateMinValue);
-                    SqlUtils2.defaultParameterValues.Add(typeof(decimal), 0.0m);
-                    SqlUtils2.defaultParameterValues.Add(typeof(Double), 0.0d);
-                    SqlUtils2.defaultParameterValues.Add(typeof(bool), false);
-                    SqlUtils2.defaultParameterValues.Add(typeof(char), ' ');
-                    SqlUtils2.defaultParameterValues.Add(typeof(Guid), Guid.Empty);
-                    SqlUtils2.defaultParameterValues.Add(typeof(byte), (byte)0);
-                }
+                    if (SqlUtils2.defaultParameterValues == null) {
+                        SqlUtils2.defaultParameterValues = new Dictionary<Type, object>();
+                        SqlUtils2.defaultParameterValues.Add(typeof(int), 0);
+                        SqlUtils2.defaultParameterValues.Add(typeof(short), (short)0);
+                        SqlUtils2.defaultParameterValues.Add(typeof(long), 0L);
+                        SqlUtils2.defaultParameterValues.Add(typeof(DateTime), DateMinValue);
+                        SqlUtils2.defaultParameterValues.Add(typeof(decimal), 0.0m);
+                        SqlUtils2.defaultParameterValues.Add(typeof(Double), 0.0d);
+                        SqlUtils2.defaultParameterValues.Add(typeof(bool), false);
+                        SqlUtils2.defaultParameterValues.Add(typeof(char), ' ');
+                        SqlUtils2.defaultParameterValues.Add(typeof(Guid), Guid.Empty);
+                        SqlUtils2.defaultParameterValues.Add(typeof(byte), (byte)0);
+                    }
                 }
                 return SqlUtils2.defaultParameterValues;
             }

@@ -43,16 +43,16 @@ namespace Syvetix.Sync.Controller.Services
 
                 try
                 {
-                foreach (var file in adapter.DumpDataAndGetFilePathsForUpload(configToUse))
-                {
-                    SupportFileUploaderCompressed supportSender = new SupportFileUploaderCompressed(CloudClient, file, response.Profile.SourceCompanyID);
-                    supportSender.Transmit();
-                    uploaders.Add(supportSender);
-                    if (configToUse is SqlSyncConfigurationBase)
-                        temporaryFilesToRemove.Add(supportSender.FilePath);
-                }
+                    foreach (var file in adapter.DumpDataAndGetFilePathsForUpload(configToUse))
+                    {
+                        SupportFileUploaderCompressed supportSender = new SupportFileUploaderCompressed(CloudClient, file, response.Profile.SourceCompanyID);
+                        supportSender.Transmit();
+                        uploaders.Add(supportSender);
+                        if (configToUse is SqlSyncConfigurationBase)
+                            temporaryFilesToRemove.Add(supportSender.FilePath);
+                    }
 
-                uploaders.ForEach(u => u.WaitForTransmit(300));
+                    uploaders.ForEach(u => u.WaitForTransmit(300));
                 }
                 finally
                 {

@@ -188,24 +188,27 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
                 if (record.Found)
                 {
                     AxApta.TTSBegin();
-                    try {
-                    record.Call("ValidTimeStateUpdateMode", 1);
-                    if (coverage.EECost.HasValue) { record.set_Field("DEFAULTDEDUCTIONACCOUNTINGCURRENCYAMT", coverage.EECost); }
-                    if (coverage.ERCost.HasValue && defaultBenefitBasis.Equals(ContributionAndDeductionBasis.Fixed)) { record.set_Field("DEFAULTCONTRIBUTIONACCOUNTINGCURRENCYAMT", coverage.ERCost); }
-                    record.set_Field("DEFAULTCONTRIBUTIONBASIS", defaultBenefitBasis);
-                    record.set_Field("DEFAULTDEDUCTIONBASIS", defaultDeductionBasis);
-                    if(calcFreqID.HasValue)
+                    try
                     {
-                        record.set_Field("DeductionCalculationFrequency", calcFreqID);
-                        record.set_Field("ContributionCalculationFrequency", calcFreqID);
+                        record.Call("ValidTimeStateUpdateMode", 1);
+                        if (coverage.EECost.HasValue) { record.set_Field("DEFAULTDEDUCTIONACCOUNTINGCURRENCYAMT", coverage.EECost); }
+                        if (coverage.ERCost.HasValue && defaultBenefitBasis.Equals(ContributionAndDeductionBasis.Fixed)) { record.set_Field("DEFAULTCONTRIBUTIONACCOUNTINGCURRENCYAMT", coverage.ERCost); }
+                        record.set_Field("DEFAULTCONTRIBUTIONBASIS", defaultBenefitBasis);
+                        record.set_Field("DEFAULTDEDUCTIONBASIS", defaultDeductionBasis);
+                        if(calcFreqID.HasValue)
+                        {
+                            record.set_Field("DeductionCalculationFrequency", calcFreqID);
+                            record.set_Field("ContributionCalculationFrequency", calcFreqID);
+                        }
+                        if (defaultBenefitBasis.Equals(ContributionAndDeductionBasis.Percent))
+                        {
+                            record.set_Field("DefaultContributionAccountingCurrencyAmt", change.EmployerMatchPercent);
+                        }
+                        record.Update();
+                        AxApta.TTSCommit();
                     }
-                    if (defaultBenefitBasis.Equals(ContributionAndDeductionBasis.Percent))
+                    catch
                     {
-                        record.set_Field("DefaultContributionAccountingCurrencyAmt", change.EmployerMatchPercent);
-                    }
-                    record.Update();
-                    AxApta.TTSCommit();
-                    } catch {
                         AxApta.TTSAbort();
                         throw;
                     }
