@@ -58,13 +58,7 @@ namespace Syvetix.Sync.Adapters.FileBased
             {
                 if (hash.TryGetValue(key, out val))
                 {
-                    var retVal = Convert<T>(val, defaultValue, out error);
-                    if (error != null && errorCallBack != null)
-                    {
-                        //Key, Original Value, TargetType
-                        errorCallBack(key, val, typeof(T), error);
-                    }
-                    return retVal;
+                    return ConvertFromHash(key, hash, defaultValue, ref error, errorCallBack);
                 }
             }
 
