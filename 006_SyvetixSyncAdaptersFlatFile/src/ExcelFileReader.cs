@@ -141,16 +141,13 @@ namespace Syvetix.Sync.Adapters.FlatFile
       _path = filePath;
 
       var ext = Path.GetExtension(filePath);
-      if(ext != null && ext.ToLower() == ".xlsx")
+      using (FileStream file = new FileStream(filePath, FileMode.Open, FileAccess.Read))
       {
-        using (FileStream file = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+        if(ext != null && ext.ToLower() == ".xlsx")
         {
           _workbook = new XSSFWorkbook(file);
         }
-      }
-      else
-      {
-        using (FileStream file = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+        else
         {
           _workbook = new HSSFWorkbook(file);
         }
