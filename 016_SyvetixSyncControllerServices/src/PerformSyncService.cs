@@ -60,6 +60,15 @@ namespace Syvetix.Sync.Controller.Services
 
         private readonly object syncCloudClientLock = new object();
 
+        private void DisposeSyncCloudClient()
+        {
+            lock (syncCloudClientLock)
+            {
+                if (_syncCloudClient != null) _syncCloudClient.Dispose();
+                _syncCloudClient = null;
+            }
+        }
+
         /// <summary>
         /// Performs a sync.
         /// </summary>
@@ -293,11 +302,7 @@ namespace Syvetix.Sync.Controller.Services
             }
             finally
             {
-                lock (syncCloudClientLock)
-                {
-                    if (_syncCloudClient != null) _syncCloudClient.Dispose();
-                    _syncCloudClient = null;
-                }
+                DisposeSyncCloudClient();
             }
         }
 
@@ -399,11 +404,7 @@ namespace Syvetix.Sync.Controller.Services
                     else
                     {
                         Thread.Sleep(TimeSpan.FromMinutes(5));
-                        lock (syncCloudClientLock)
-                        {
-                            if (_syncCloudClient != null) _syncCloudClient.Dispose();
-                            _syncCloudClient = null;
-                        }
+                        DisposeSyncCloudClient();
                     }
                     if (failedSync)
                         return;
