@@ -277,7 +277,12 @@ namespace Syvetix.Sync
                     };
                 process.BeginOutputReadLine();
 
-                var errorString = process.StandardError.ReadToEnd();
+                var errorString = "";
+                process.ErrorDataReceived += (o, e) =>
+                    {
+                        errorString += (e.Data + "\r\n");
+                    };
+                process.BeginErrorReadLine();
 
                 process.WaitForExit(timeout);
 

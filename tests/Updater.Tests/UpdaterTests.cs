@@ -110,14 +110,17 @@ public class UpdaterTests : IDisposable
         string downloaded = Path.Combine(bin, AppIDs.AutomatorService + ".exe");
         File.Delete(log);
         File.Delete(downloaded);
-        File.WriteAllText(script, "#!/bin/sh\necho \"$@\" >> \"" + log + "\"\n");
+        // The app leaves a helper running that keeps its error stream open; the checker does not wait for it.
+        File.WriteAllText(script, "#!/bin/sh\necho \"$@\" >> \"" + log + "\"\nsleep 30 > /dev/null &\n");
         Process.Start("chmod", "+x \"" + script + "\"").WaitForExit();
         SetApp("1.0.0.0", script);
         // The checker downloads beside the entry assembly, which the test host lacks: it runs in a domain started from an exe here.
         AppDomain domain = AppDomain.CreateDomain("checker", null, AppDomain.CurrentDomain.SetupInformation);
         domain.ExecuteAssembly(installer);
         domain.SetData("pfx", pfx.Value);
+        var watch = Stopwatch.StartNew();
         domain.DoCallBack(CheckAutomator);
+        Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30));
         AppDomain.Unload(domain);
         Assert.Equal(new[] { "-uninstall", "-install" }, File.ReadAllLines(log));
         Assert.Equal(File.ReadAllBytes(installer), File.ReadAllBytes(downloaded));
