@@ -30,9 +30,9 @@ namespace Syvetix.Sync.Controller.Services
                     {
                         if (fileName.Contains("ServiceStack.") || fileName.Contains("BusinessConnectorNet")) continue; //don't need these
 
-                        var assembly = Assembly.LoadFile(fileName);
                         try
                         {
+                            var assembly = Assembly.LoadFile(fileName);
                             var types = assembly.GetTypes();
                             foreach (var type in types)
                             {

@@ -316,10 +316,14 @@ public class ControllerTests : IClassFixture<Hosts>
     [Fact]
     public void ToolsListScriptsConfigsAndANewSyncKey()
     {
+        // A dll beside the controller that is no assembly (a native one) is passed over.
+        var native = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "native.dll");
+        File.WriteAllBytes(native, new byte[] { 0x7F, 0x45, 0x4C, 0x46, 2 });
         Assert.NotEmpty(client.Get(new ToolSet()).Tools);
         var web = new WebClient();
         var baseUri = ConfigurationManager.AppSettings["SyncControllerUrl"];
         Assert.NotEmpty(web.DownloadString(baseUri + "api/toolscripts"));
+        File.Delete(native);
         Assert.StartsWith("text/javascript", web.ResponseHeaders["Content-Type"]);
         Assert.NotEmpty(web.DownloadString(baseUri + "api/configscripts"));
         Assert.Contains(client.Get(new WebEnabledConfigurationsService.WebEnabledConfigurations()).Configs, c => c.Name == "Flat Files (csv, tab, excel)" && c.ViewHtml.Length > 0);

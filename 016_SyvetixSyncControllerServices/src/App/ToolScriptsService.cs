@@ -34,10 +34,9 @@ namespace Syvetix.Sync.Controller.Services.App
                 {
                     if (!file.Contains("ServiceStack.") && !file.Contains("BusinessConnectorNet"))
                     {
-                        var assembly = Assembly.LoadFile(file);
-
                         try
                         {
+                            var assembly = Assembly.LoadFile(file);
                             foreach (var type in assembly.GetTypes())
                             {
                                 if (type.IsInterface) continue;
