@@ -1,5 +1,6 @@
 #region Using Directives
 
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Syvetix.Sync.DownSync;
@@ -70,26 +71,33 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
         { 
             foreach (var c in Changes)
             {
-                var workerAccount = new WorkerBankAccount
+                try
                 {
-                    AccountID = string.Format("{0}", c.LineNumber),
-                    AccountNum = c.AccountNumber,
-                    BankAccountType = c.AccountType == "Checking" ? BankAccountTypes.Checking : BankAccountTypes.Savings,
-                    Dispersement = new BankAccountDispersement
+                    var workerAccount = new WorkerBankAccount
                     {
-                        AccountingCurrencyAmount = c.Amount,
-                        IsInPreNoteStatus = c.IsPreNote ?? false,
-                        IsRemainder = c.IsRemainder
-                    },
-                    Name = c.AccountType,
-                    RegistrationNum = c.RoutingNumber,
-                    Worker = WorkerMap[c.EmployeeID].PersonNumber
-                };
+                        AccountID = string.Format("{0}", c.LineNumber),
+                        AccountNum = c.AccountNumber,
+                        BankAccountType = c.AccountType == "Checking" ? BankAccountTypes.Checking : BankAccountTypes.Savings,
+                        Dispersement = new BankAccountDispersement
+                        {
+                            AccountingCurrencyAmount = c.Amount,
+                            IsInPreNoteStatus = c.IsPreNote ?? false,
+                            IsRemainder = c.IsRemainder
+                        },
+                        Name = c.AccountType,
+                        RegistrationNum = c.RoutingNumber,
+                        Worker = WorkerMap[c.EmployeeID].PersonNumber
+                    };
 
-                if (!c.Active)
-                    this.DeactivateEmployeeDirectDeposit(workerAccount);
-                else
-                    this.AddOrUpdateEmployeeDirectDeposit(workerAccount);
+                    if (!c.Active)
+                        this.DeactivateEmployeeDirectDeposit(workerAccount);
+                    else
+                        this.AddOrUpdateEmployeeDirectDeposit(workerAccount);
+                }
+                catch (Exception ex)
+                {
+                    Errors.Add(new DownSyncError { ChangeID = c.ChangeID, Error = ex });
+                }
             }
         }
 
@@ -105,7 +113,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
 
             using (var lWorkBankAcc = AxApta.CreateAxaptaRecord("HCMWORKERBANKACCOUNT"))
             {
-                lWorkBankAcc.ExecuteStmt(string.Format("select * from %1 where %1.WORKER == {0} && %1.ACCOUNTNUM == '{1}' && %1.REGISTRATIONNUM == '{2}'", Change.Worker, EscapeAxString(Change.AccountNum), EscapeAxString(Change.RegistrationNum)));
+                lWorkBankAcc.ExecuteStmt(string.Format("select forupdate * from %1 where %1.WORKER == {0} && %1.ACCOUNTNUM == '{1}' && %1.REGISTRATIONNUM == '{2}'", Change.Worker, EscapeAxString(Change.AccountNum), EscapeAxString(Change.RegistrationNum)));
 
                 if (lWorkBankAcc.Found)
                 {
@@ -145,7 +153,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
 
             using (var lPayBankDis = AxApta.CreateAxaptaRecord("PAYROLLBANKACCOUNTDISBURSEMENT"))
             {
-                lPayBankDis.ExecuteStmt("select * from %1 where %1.WORKERBANKACCOUNT == " + Change.RecID);
+                lPayBankDis.ExecuteStmt("select forupdate * from %1 where %1.WORKERBANKACCOUNT == " + Change.RecID);
 
                 if (lPayBankDis.Found)
                 {
@@ -183,7 +191,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
         {
             using (var lWorkBankAcc = AxApta.CreateAxaptaRecord("HCMWORKERBANKACCOUNT"))
             {
-                lWorkBankAcc.ExecuteStmt(string.Format("select * from %1 where %1.WORKER == {0} && %1.ACCOUNTNUM == '{1}' && %1.REGISTRATIONNUM == '{2}'", Change.Worker, EscapeAxString(Change.AccountNum), EscapeAxString(Change.RegistrationNum)));
+                lWorkBankAcc.ExecuteStmt(string.Format("select forupdate * from %1 where %1.WORKER == {0} && %1.ACCOUNTNUM == '{1}' && %1.REGISTRATIONNUM == '{2}'", Change.Worker, EscapeAxString(Change.AccountNum), EscapeAxString(Change.RegistrationNum)));
 
                 if (lWorkBankAcc.Found)
                 {
@@ -191,7 +199,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
 
                     using (var lPayBankDis = AxApta.CreateAxaptaRecord("PAYROLLBANKACCOUNTDISBURSEMENT"))
                     {
-                        lPayBankDis.ExecuteStmt("select * from %1 where %1.WORKERBANKACCOUNT == " + Change.RecID);
+                        lPayBankDis.ExecuteStmt("select forupdate * from %1 where %1.WORKERBANKACCOUNT == " + Change.RecID);
                         AxApta.TTSBegin();
                         try
                         {
