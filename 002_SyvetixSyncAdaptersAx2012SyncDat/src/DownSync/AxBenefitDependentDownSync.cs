@@ -89,7 +89,7 @@ namespace Syvetix.Sync.Adapters.Ax2012SyncDataAdapter.DownSync
         }
 
         protected DateTime GetValidToDate(bool isActive, DateTime? validTo)
-            => isActive && validTo.HasValue ? validTo.Value : DateTime.UtcNow;
+            => isActive ? validTo ?? AxDateMax : DateTime.UtcNow;
 
         protected AXIDMapping GetDependentMapping(IEnumerable<AXIDMapping> mappings, int sequenceId)
         {
