@@ -20,6 +20,8 @@ namespace Adapters.Tests
                 { "gscolocdd", new[] { "LOCID,PRDPTD", "HQ,Head office" } },
                 { "gsemppayre", new[] { "EMPNUMBER,PRFLNM,BATCHCODE,PRDTTM,PRCITY", "1001,Ann Able,B1,20240105000000,Springfield" } },
                 { "gsemphrrec", new[] { "EMPNUMBER,PRDTTM,BATCHCODE,PRHRT,PRHRTD,PRHRSA", "1001,20240105000000,B1,REG,Regular,1000.00" } },
+                // A deduction without a description takes its code as the description.
+                { "gsempdedre", new[] { "EMPNUMBER,PRDTTM,BATCHCODE,PRCODE,PRDEDD,PRCURA,STARTDATE,ENDDATE", "1001,20240105000000,B1,401K,,50.00,20240101000000,20241231000000" } },
                 { "unused", new[] { "A", "1" } },
             });
             var run = new ControllerRun(new BelneDexSyncConfiguration { Directory = dir, SourceCompanyID = "ZC" }).Sync();
@@ -32,6 +34,8 @@ namespace Adapters.Tests
             var pay = run.Employees[0].PayRecords.Single();
             Assert.Equal("20240105000100101", pay.CheckNumber);
             Assert.Equal(1000.00m, pay.TotalEarnings);
+            Assert.Equal("401K - 401K", run.Master.PayrollDeductionCodes.Single().DeductionCodeID);
+            Assert.Equal("401K - 401K", pay.Deductions.Single().DeductionCode.DeductionCodeID);
             Assert.Equal("Springfield", run.Employees[0].PrimaryAddress.City);
             Assert.Equal(new[] { Path.Combine(dir, "export.xls") }, run.Adapter.DumpDataAndGetFilePathsForUpload(run.Config));
             Assert.Equal(run.SyncKey, run.Adapter.GetSyncKey());

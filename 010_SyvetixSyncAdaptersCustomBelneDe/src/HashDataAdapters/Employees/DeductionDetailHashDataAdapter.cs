@@ -62,7 +62,7 @@ namespace Syvetix.Sync.Adapters.Custom.BelneDex.HashDataAdapters.Employees
         /// <value>
         /// The deduction code identifier.
         /// </value>
-        public string DeductionCode => GetString("PRCODE") + " - " + GetString("PRDEDD");
+        public string DeductionCode => GetString("PRCODE") + " - " + GetString("PRDEDD", hk => GetString("PRCODE"));
         
         /// <summary>
         /// Gets the description.
